@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace TP_L
+{
+	public partial class AlarmSetForm : System.Windows.Forms.Form
+	{
+
+	}
+}
