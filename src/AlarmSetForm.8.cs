@@ -4,6 +4,6 @@ namespace TP_L
 {
 	public partial class AlarmSetForm : System.Windows.Forms.Form
 	{
-
+		public MainForm mainForm;
 	}
 }

@@ -294,6 +294,8 @@ namespace TP_L
 
 		private double offsetValue;
 
+		private float exyValue;
+
 		private int samplingCountValue;
 
 		private bool frameDataResponseMessageEnable;
@@ -2384,6 +2386,7 @@ namespace TP_L
 			floatByte.LHByte = receiveBytes[12];
 			floatByte.LLByte = receiveBytes[13];
 			receiveMessage = receiveMessage + floatByte.floatData + "\r\n";
+			exyValue = floatByte.floatData;
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
@@ -4433,7 +4436,7 @@ namespace TP_L
 					partitionCount = 0;
 					partitionMax = 0;
 					receiveFlag[num2] = false;
-					workAlarmSetF.setButtunBool(b: true);
+					workAlarmSetF.setButtunBool(inBool: true);
 					formCloseFlg = false;
 					return;
 				}
@@ -4448,7 +4451,7 @@ namespace TP_L
 			receiveFlag[num2] = false;
 			if (num2 != 96)
 			{
-				workAlarmSetF.setButtunBool(b: true);
+				workAlarmSetF.setButtunBool(inBool: true);
 			}
 			if (formCloseFlg)
 			{
@@ -4482,7 +4485,7 @@ namespace TP_L
 					partitionCount = 0;
 					partitionMax = 0;
 					receiveFlag[num2] = false;
-					workAlarmSetF.setButtunBool(b: true);
+					workAlarmSetF.setButtunBool(inBool: true);
 					formCloseFlg = false;
 					return;
 				}
@@ -4497,7 +4500,7 @@ namespace TP_L
 			receiveFlag[num2] = false;
 			if (num2 != 96)
 			{
-				workAlarmSetF.setButtunBool(b: true);
+				workAlarmSetF.setButtunBool(inBool: true);
 			}
 			if (formCloseFlg)
 			{
@@ -4518,7 +4521,7 @@ namespace TP_L
 				if (receiveFlag[num2])
 				{
 					receiveFlag[num2] = false;
-					text = "OK";
+					text = "OK," + exyValue;
 					e = new ReceiveEventArgs(text);
 					OnExyReceiveCommandEvent(this, e);
 					break;
@@ -4531,7 +4534,7 @@ namespace TP_L
 					partitionCount = 0;
 					partitionMax = 0;
 					receiveFlag[num2] = false;
-					WorkEmiSetF.setButtonBool(b: true);
+					WorkEmiSetF.setButtonBool(inBool: true);
 					return;
 				}
 				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
@@ -4549,7 +4552,7 @@ namespace TP_L
 				partitionCount = 0;
 				partitionMax = 0;
 				receiveFlag[num2] = false;
-				WorkEmiSetF.setButtonBool(b: true);
+				WorkEmiSetF.setButtonBool(inBool: true);
 			}
 		}
 
@@ -4580,7 +4583,7 @@ namespace TP_L
 					receiveFlag[num2] = false;
 					if (!sc_alarmSettingOffsetFlg)
 					{
-						WorkOffsetF.setButtonBool(b: true);
+						WorkOffsetF.setButtonBool(inBool: true);
 					}
 					else
 					{
@@ -4604,7 +4607,7 @@ namespace TP_L
 			receiveFlag[num2] = false;
 			if (!sc_alarmSettingOffsetFlg)
 			{
-				WorkOffsetF.setButtonBool(b: true);
+				WorkOffsetF.setButtonBool(inBool: true);
 			}
 			else
 			{
@@ -4776,7 +4779,7 @@ namespace TP_L
 					partitionCount = 0;
 					partitionMax = 0;
 					receiveFlag[num2] = false;
-					WorkSelfResetF.setButtonBool(b: true);
+					WorkSelfResetF.setButtonBool(inBool: true);
 					return;
 				}
 				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
@@ -4793,7 +4796,7 @@ namespace TP_L
 			partitionCount = 0;
 			partitionMax = 0;
 			receiveFlag[num2] = false;
-			WorkSelfResetF.setButtonBool(b: true);
+			WorkSelfResetF.setButtonBool(inBool: true);
 			WorkSelfResetF.setControl(selfresetonoff);
 		}
 
@@ -4994,7 +4997,7 @@ namespace TP_L
 					{
 						e3 = new ReceiveEventArgs(text);
 						OnScreeningParameterReceiveCommandEvent(this, e3);
-						workScreeningSetF.setButtunBool(b: true);
+						workScreeningSetF.setButtunBool(inBool: true);
 					}
 					else
 					{
@@ -5002,7 +5005,7 @@ namespace TP_L
 						sc_alarmChangeReadFlg = false;
 						ReceiveEventArgs e4 = new ReceiveEventArgs(text);
 						OnAlarmReceiveCommandEvent(this, e4);
-						workAlarmSetF.setButtunBool(b: true);
+						workAlarmSetF.setButtunBool(inBool: true);
 					}
 					return;
 				}
@@ -5041,7 +5044,7 @@ namespace TP_L
 				partitionCount = 0;
 				partitionMax = 0;
 				receiveFlag[num2] = false;
-				workScreeningSetF.setButtunBool(b: true);
+				workScreeningSetF.setButtunBool(inBool: true);
 				workScreeningSetF.setControl(sc_Parameter);
 				if (formCloseFlg)
 				{
@@ -5622,7 +5625,7 @@ namespace TP_L
 					partitionCount = 0;
 					partitionMax = 0;
 					receiveFlag[num2] = false;
-					workSetSamplingCountF.setButtonBool(b: true);
+					workSetSamplingCountF.setButtonBool(inBool: true);
 					return;
 				}
 				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
@@ -5640,7 +5643,7 @@ namespace TP_L
 				partitionCount = 0;
 				partitionMax = 0;
 				receiveFlag[num2] = false;
-				workSetSamplingCountF.setButtonBool(b: true);
+				workSetSamplingCountF.setButtonBool(inBool: true);
 			}
 		}
 	}

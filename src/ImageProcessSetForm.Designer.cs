@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Resources;
 using System.Windows.Forms;
-using i3system;
-using car_couunt;// ver1.3.0
 
 namespace TP_L
 {
@@ -31,6 +29,7 @@ namespace TP_L
 		private System.Windows.Forms.CheckBox chk_transFlag;
 
 		private ArrayList sensorList;
+		public MainForm mainForm;
 		public ArrayList SensorList
 		{
 			get { return sensorList; }

@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
-using i3system;
 
 namespace TP_L {
 	public class LanguageChoiceForm: System.Windows.Forms.Form

@@ -1,6 +1,5 @@
 namespace TP_L
 {
-    using app;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -18,6 +17,7 @@ namespace TP_L
     public class ScreeningSetForm : Form
     {
         private ArrayList sensorArrayList;
+        public MainForm mainForm;
         private bool mouseONFlag;
         private bool mouseOFFFlag;
         private int alarmAreaStartX;

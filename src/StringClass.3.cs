@@ -7,7 +7,7 @@ namespace TP_L
 	/// Process-wide display settings shared by every screen; all members are static, so a change
 	/// here is seen by every form at once.
 	/// </summary>
-	public class StringClass
+	public partial class StringClass
     {
 
 		#region  ===== static parameter ====================================
@@ -26,13 +26,6 @@ namespace TP_L
 		
 		static public string VERSIONNO = "Ver1.30";
 		static public string VERSION  = VERSIONNO + " : 2011-2019 Example Instruments Ltd.";
-
-		/// <summary>
-		/// Stays null until setPoint runs, so formatting that uses it must come after setPoint has
-		/// been called.
-		/// </summary>
-		static public CultureInfo ci;
-
 
 		#region  ===== enum data ==========================================
 
@@ -68,14 +61,9 @@ namespace TP_L
 
 		#region  ===== TempScale and Label =====================================
 
-		static public string RANGEUNIT;
 
-		static public string VALUE1LABEL;
-		static public string VALUE2LABEL;
 
 		// 警告発報値単位
-		static public string SC_WANING_VALUEL_UNIT;
-		static public string SC_STAN_VALUEL_UNIT;
 
 		/// <summary>
 		/// Must be called again after selectedTemperatureScale or selectedLang changes, because the

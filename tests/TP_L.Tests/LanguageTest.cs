@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace TP_L.Tests
+{
+    [Collection("UI")]
+    public class LanguageTest
+    {
+        [Fact]
+        public void ChosenLanguageRelabelsTheMainWindowAndIsKept()
+        {
+            Properties.Settings.Default.langSelect = 0;
+            Properties.Settings.Default.Save();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(UiHelper.FreePort());
+                Assert.Equal("センサ設定(&S)", main.MainMenuStrip.Items[0].Text);
+
+                UiHelper.UseDialog<LanguageChoiceForm>(main, StringClass.LANGUAGECHOICEMENU, dialog =>
+                {
+                    UiHelper.Find<ComboBox>(dialog, "langComboBox").SelectedIndex = 3;
+                    UiHelper.Find<Button>(dialog, "OKbutton").PerformClick();
+                });
+
+                Assert.Equal("Sensor Setup(&S)", main.MainMenuStrip.Items[0].Text);
+                Assert.Equal("Funktion(&D)", main.MainMenuStrip.Items[1].Text);
+                main.Close();
+            });
+            Properties.Settings.Default.Reload();
+            Assert.Equal(3, Properties.Settings.Default.langSelect);
+            Properties.Settings.Default.langSelect = 0;
+            Properties.Settings.Default.Save();
+            StringClass.setStringClass(0);
+        }
+    }
+}
