@@ -5095,6 +5095,16 @@ namespace TP_L
 			intByte.LByte = receiveBytes[29];
 			sc_Parameter.i_scLCutVal = intByte.UInt16Data;
 			sc_Parameter.d_scLCutVal = (double)(int)intByte.UInt16Data / 10.0;
+			foreach (SensorDataClass sensor in ref_SensorList)
+			{
+				if (sensor.SensorNo == receiveBytes[6])
+				{
+					sensor.sc_ONOFFflg = sc_Parameter.b_scOnOff;
+					sensor.sc_MovingAverageFrequency = sc_Parameter.b_scMoveAverage;
+					sensor.sc_MedianTableValue = sc_Parameter.b_scMedian;
+					sensor.sc_FrameDataOutPutFrequency = sc_Parameter.b_scFrameOut;
+				}
+			}
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
