@@ -47,6 +47,7 @@ namespace TP_L
             // 1 is used by apply and 0 by check, which reads the current value back.
             byte rwKind = 1;
             CommandClass command = CommandClass.Instance;
+            command.SendIPAddress = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorIP;
             command.getFairmwareRevision(sensorNo);
             // Up to 3 tries of 330 ms each, so the UI thread blocks for about 1 s at most. The
             // loop stops early once ReReceiveflg is set.
@@ -82,7 +83,6 @@ namespace TP_L
             }
             setCount = (byte)samplingCountUpDown.Value;
             setButtonBool(false);
-            command.SendIPAddress = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorIP;
             command.setGetAlarmSamplingCountCommand(rwKind,sensorNo,setCount);
             command.samplingCountSendMethod();
             
