@@ -149,7 +149,24 @@ namespace TP_L
                 }
                 return;
             }
-            Bitmap image = alarmImageFlag ? SensorDataClass.drawBmp(alarmImageTemp, false) : null;
+            Bitmap image = alarmImageFlag ? BitmapDrowClass.expandBmp(SensorDataClass.drawBmp(alarmImageTemp, false), 4) : null;
+            // 取得のために止めたデータ要求を戻し、警報設定画面を操作できるようにする
+            CommandClass command = CommandClass.Instance;
+            SensorDataClass sensor = (SensorDataClass)sensorList[e.SensorNo];
+            if (command.SerialFlag)
+            {
+                sensor.FrameDataRequestTimer.Enabled = sensor.FrameDataRequestTimerStatus;
+            }
+            else if (sensor.RunButtonFlag)
+            {
+                command.SendIPAddress = sensor.SensorIP;
+                command.dataRequestEnableDisableCommand(true, e.SensorNo);
+                command.dataRequestSendMethod();
+            }
+            if (command.WorkAlarmSetF != null)
+            {
+                command.WorkAlarmSetF.setButtunBool(true);
+            }
             MethodInvoker mi = delegate
             {
                 if (image == null)
@@ -345,6 +362,7 @@ namespace TP_L
                 sensorPictureBoxes[i] = new PictureBox();
                 sensorPictureBoxes[i].SetBounds(2, 26, 192, 188);
                 sensorPictureBoxes[i].BackColor = Color.Black;
+                sensorPictureBoxes[i].SizeMode = PictureBoxSizeMode.StretchImage;
                 panel.Controls.Add(sensorLabels[i]);
                 panel.Controls.Add(sensorPictureBoxes[i]);
                 for (int j = 0; j < 2; j++)

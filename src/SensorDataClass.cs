@@ -6,13 +6,12 @@ namespace TP_L
 {
     /// <summary>
     /// センサ1台分のデータ。受信した列を集め、フレームの終わりで画像処理をして SensorTemp と
-    /// SensorBmp (4倍表示 192x188) を作る。
+    /// SensorBmp (センサと同じ 48x47、表示側で 4 倍に拡大) を作る。
     /// </summary>
     public class SensorDataClass
     {
         public const int XSIZE = 48;
         public const int YSIZE = 47;
-        private const int EXPAND = 4;
 
         private double[,] receiveTemp = new double[XSIZE, YSIZE];
 
@@ -208,7 +207,7 @@ namespace TP_L
         }
 
         /// <summary>
-        /// 温度を最低 (青) から最高 (赤) の色にして 4 倍に拡大した画像を作る
+        /// 温度を最低 (青) から最高 (赤) の色にした画像を作る
         /// </summary>
         public static Bitmap drawBmp(double[,] inTemp, bool inTransFlag)
         {
@@ -236,7 +235,7 @@ namespace TP_L
                     BitmapDrowClass.setData(x, y, r, g, b, alpha, width, height);
                 }
             }
-            return BitmapDrowClass.expandBmp(BitmapDrowClass.setImageForm(width, height), EXPAND);
+            return BitmapDrowClass.setImageForm(width, height);
         }
 
         private static byte toByte(double level)
