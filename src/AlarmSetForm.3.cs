@@ -235,7 +235,7 @@ namespace TP_L
 
             //H製限解除対応_ここから
 
-            if (mainForm.limitRelease_flg)
+            if (mainForm.limitRelease_flg || Properties.Settings.Default.tpuFlag != 2)
             {
                 //コマンドフィールド変数用意
                 byte command_filed_0 = 0;   //[0]
@@ -399,8 +399,8 @@ namespace TP_L
                             command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 32.0) * (5.0 / 9.0)) * 10);
                             break;
                         case 2://ケルビン
-                            command_filed_7_8 = (int)Math.Round((((double)this.alarm1UpDown.Value - 273.16)) * 10);
-                            command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 273.16)) * 10);
+                            command_filed_7_8 = (int)Math.Round((((double)this.alarm1UpDown.Value - 273.15)) * 10);
+                            command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 273.15)) * 10);
                             break;
                         default:
                             break;
@@ -419,8 +419,8 @@ namespace TP_L
                             command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 32.0) * (5.0 / 9.0)));
                             break;
                         case 2://ケルビン
-                            command_filed_7_8 = (int)Math.Round((((double)this.alarm1UpDown.Value - 273.16)));
-                            command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 273.16)));
+                            command_filed_7_8 = (int)Math.Round((((double)this.alarm1UpDown.Value - 273.15)));
+                            command_filed_9_10 = (int)Math.Round((((double)this.alarm2UpDown.Value - 273.15)));
                             break;
                         default:
                             break;
@@ -562,7 +562,7 @@ namespace TP_L
                                 command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 32.0) * (5.0 / 9.0)));
                                 break;
                             case 2://ケルビン
-                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 273.16)));
+                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 273.15)));
                                 break;
                             default:
                                 break;
@@ -580,7 +580,7 @@ namespace TP_L
                                 command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 32.0) * (5.0 / 9.0)));
                                 break;
                             case 2://ケルビン
-                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 273.16)));
+                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 273.15)));
                                 break;
                             default:
                                 break;
@@ -658,7 +658,7 @@ namespace TP_L
                         0, 0, command_filed_7_8,
                         command_filed_9_10, command_filed_11, command_filed_12,
                         command_filed_13, command_filed_14, command_filed_16, command_filed_17,
-                        false,
+                        Properties.Settings.Default.tpuFlag == 1 || Properties.Settings.Default.tpuFlag == 2,
                         alarmTempUpLimit1Edge,
                         emptyArea,
                         emptyArea,

@@ -290,14 +290,14 @@ namespace TP_L
                 {
                     startY = 0;
                 }
-                // An end coordinate at or below zero, or at or past the fixed limit, is replaced
-                // by that limit, so a missing or oversized right or bottom edge becomes the full
-                // extent of the area.
-                if ((e.AlarmArea1_A.right <= 0) || (e.AlarmArea1_A.right >= 0x2f))
+                // An end coordinate at or below zero, or past the last cell, is replaced by that
+                // cell, so a missing or oversized right or bottom edge becomes the full extent of
+                // the area.
+                if ((e.AlarmArea1_A.right <= 0) || (e.AlarmArea1_A.right > 0x2f))
                 {
                     endX = 0x2f;
                 }
-                if ((e.AlarmArea1_A.bottom <= 0) || (e.AlarmArea1_A.bottom >= 0x2e))
+                if ((e.AlarmArea1_A.bottom <= 0) || (e.AlarmArea1_A.bottom > 0x2e))
                 {
                     endY = 0x2e;
                 }

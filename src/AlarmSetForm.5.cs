@@ -298,7 +298,7 @@ namespace TP_L
             //firmwareVerを取ってくるための処理↑
 
             //連続メッセージ送信防止措置
-            if (mainForm.limitRelease_flg)
+            if (mainForm.limitRelease_flg || Settings.Default.tpuFlag != 2)
             {
                 byte alarmCommand;
                 byte sensorNo;
@@ -462,8 +462,8 @@ namespace TP_L
                             break;
                         case 2:
                             //ケルビン
-                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.16) * 10);
-                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.16) * 10);
+                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.15) * 10);
+                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.15) * 10);
                             break;
                         default:
                             break;
@@ -484,8 +484,8 @@ namespace TP_L
                             break;
                         case 2:
                             //ケルビン
-                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.16));
-                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.16));
+                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.15));
+                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.15));
                             break;
                         default:
                             break;
@@ -626,7 +626,7 @@ namespace TP_L
                             case 0://degC℃（摂氏）
                                 // For the rate-of-change tab, alarm1 is replaced by the rate
                                 // value. The °F and K cases apply the absolute conversion,
-                                // including the 32 and 273.16 offsets, to this rate value too.
+                                // including the 32 and 273.15 offsets, to this rate value too.
                                 alarm1 = ((int)UpD_ChangeRateAlarm1Val.Value);
                                 break;
                             case 1://degF(℉)
@@ -634,7 +634,7 @@ namespace TP_L
                                 break;
                             case 2:
                                 //ケルビン
-                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - 273.16));
+                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - 273.15));
                                 break;
                             default:
                                 break;
@@ -653,7 +653,7 @@ namespace TP_L
                                 break;
                             case 2:
                                 //ケルビン
-                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - 273.16));
+                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - 273.15));
                                 break;
                             default:
                                 break;
@@ -690,7 +690,7 @@ namespace TP_L
 
                     // The area goes in the rectangle fields. The scalar area arguments are 0, and
                     // both the first and fifth rectangle slots carry the same area.
-                    cc.setGetALARMInformationCommand2(alarmCommand, sensorNo, workValidFlag, 0, 0, 0, 0, alarm1, alarm2, alarmOutFlag, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, false, workAlarmAreaRect, nullRECT, nullRECT, nullRECT, workAlarmAreaRect, nullRECT, nullRECT, nullRECT, AlCondtion, ChangeRateAlarm1AREA, ChangeRateAlarm2AREA, ChangeRateAlarmValidTime, ChangeRateAlarmDeviationEnable, ChangeRateAlarmDeviation, ChangeRateAlarmTimeScale, offsetDecimal, offsetParity);//192.168.0.102-2025対応
+                    cc.setGetALARMInformationCommand2(alarmCommand, sensorNo, workValidFlag, 0, 0, 0, 0, alarm1, alarm2, alarmOutFlag, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, Settings.Default.tpuFlag == 1 || Settings.Default.tpuFlag == 2, workAlarmAreaRect, nullRECT, nullRECT, nullRECT, workAlarmAreaRect, nullRECT, nullRECT, nullRECT, AlCondtion, ChangeRateAlarm1AREA, ChangeRateAlarm2AREA, ChangeRateAlarmValidTime, ChangeRateAlarmDeviationEnable, ChangeRateAlarmDeviation, ChangeRateAlarmTimeScale, offsetDecimal, offsetParity);//192.168.0.102-2025対応
                     cc.alarmSendMethod2();
                 }
 
@@ -922,8 +922,8 @@ namespace TP_L
                         break;
                     case 2:
                         //ケルビン
-                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.16) * 10);
-                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.16) * 10);
+                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.15) * 10);
+                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.15) * 10);
                         break;
                     default:
                         break;
@@ -954,8 +954,8 @@ namespace TP_L
                         break;
                     case 2:
                         //ケルビン
-                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.16));
-                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.16));
+                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 273.15));
+                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 273.15));
                         break;
                     default:
                         break;
@@ -1024,9 +1024,9 @@ namespace TP_L
             ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P6);
 
 
-            // This path always uses the legacy command with true, which matches the tenths-based
-            // thresholds only when tpuFlag is 1 or 2.
-            cc.setGetALARMInformationCommand(alarmCommand, sensorNo, workValidFlag, alarmXMin, alarmXMax, alarmYMin, alarmYMax, alarm1, alarm2, alarmOutFlag, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, true);
+            // This path always uses the legacy command; its tenths flag follows tpuFlag like the
+            // thresholds above.
+            cc.setGetALARMInformationCommand(alarmCommand, sensorNo, workValidFlag, alarmXMin, alarmXMax, alarmYMin, alarmYMax, alarm1, alarm2, alarmOutFlag, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, Settings.Default.tpuFlag == 1 || Settings.Default.tpuFlag == 2);
 
             //通信待ち時間---------------------------
             if (!commandWait(240, "AlarmValue SET OK!", 50,0))

@@ -1989,8 +1989,8 @@ namespace TP_L
                             sc_WarningVal = (int)(Math.Round(((((Double)this.AlarmValueUpDown.Value) - 32) * 0.5555555555555556) * 10, 0));
                             break;
                         case 2:
-                            sc_StandardVal = (int)(Math.Round((((Double)this.ScreeningValueUpDown.Value) - 273.16) * 10, 0));
-                            sc_WarningVal = (int)(Math.Round((((Double)this.AlarmValueUpDown.Value) - 273.16) * 10, 0));
+                            sc_StandardVal = (int)(Math.Round((((Double)this.ScreeningValueUpDown.Value) - 273.15) * 10, 0));
+                            sc_WarningVal = (int)(Math.Round((((Double)this.AlarmValueUpDown.Value) - 273.15) * 10, 0));
                             break;
                     }
                 }
@@ -2009,8 +2009,8 @@ namespace TP_L
                             sc_WarningVal = (int)(Math.Round(((((Double)this.AlarmValueUpDown.Value) - 32) * 0.5555555555555556), 0));
                             break;
                         case 2:
-                            sc_StandardVal = (int)(Math.Round((((Double)this.ScreeningValueUpDown.Value) - 273.16), 0));
-                            sc_WarningVal = (int)(Math.Round((((Double)this.AlarmValueUpDown.Value) - 273.16), 0));
+                            sc_StandardVal = (int)(Math.Round((((Double)this.ScreeningValueUpDown.Value) - 273.15), 0));
+                            sc_WarningVal = (int)(Math.Round((((Double)this.AlarmValueUpDown.Value) - 273.15), 0));
                             break;
                     }
                 }
@@ -2084,8 +2084,8 @@ namespace TP_L
                         sc_L_Cut_Val = (int)(Math.Round(((((Double)this.L_Cut_UpDown.Value) - 32) * 0.5555555555555556) * 10, 0));
                         break;
                     case 2:
-                        sc_H_Cut_Val = (int)(Math.Round((((Double)this.H_Cut_UpDown.Value) - 273.16) * 10, 0));
-                        sc_L_Cut_Val = (int)(Math.Round((((Double)this.L_Cut_UpDown.Value) - 273.16) * 10, 0));
+                        sc_H_Cut_Val = (int)(Math.Round((((Double)this.H_Cut_UpDown.Value) - 273.15) * 10, 0));
+                        sc_L_Cut_Val = (int)(Math.Round((((Double)this.L_Cut_UpDown.Value) - 273.15) * 10, 0));
                         break;
                 }
 

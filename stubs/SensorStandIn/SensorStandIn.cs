@@ -35,6 +35,34 @@ namespace TP_L.Stubs
             public byte Status;
             public byte Latched;
             public short[,] AlarmImage;
+
+            /// <summary>
+            /// Settings a new box reads back before anything is written, each within the range
+            /// the dialogs accept: the alarm information (0xF1, 0xF3: whole sensor as area,
+            /// thresholds 38.0 in tenths, no output, change-rate time 60), the screening
+            /// parameters (0xAF: off, counts 3 and 5, 38.0 / 36.5, cuts 45.0 / 25.0), the
+            /// sampling count 4 (0x03), emissivity 1.0 (0x97) and self-reset on (0x69).
+            /// </summary>
+            public SensorState()
+            {
+                Default(0xF1, 20, 7, 1, 10, 1, 11, 48, 12, 1, 13, 47, 14, 1, 15, 124, 16, 1, 17, 124, 19, 1, 20, 5);
+                Default(0xF3, 60, 7, 1, 10, 17, 14, 1, 15, 124, 16, 1, 17, 124, 19, 1, 20, 5, 27, 60, 32, 1, 33, 48, 34, 1, 35, 47);
+                Default(0xAF, 26, 11, 3, 12, 1, 13, 124, 14, 1, 15, 109, 16, 5, 17, 1, 18, 1, 20, 1, 22, 16, 23, 11, 24, 33, 25, 37, 26, 1, 27, 194, 28, 0, 29, 250);
+                Default(0x03, 10, 10, 4);
+                Default(0x97, 10, 10, 0x3F, 11, 0x80);
+                Default(0x69, 10, 10, 2);
+            }
+
+            /// <summary>Stores the body [7..3+L] of a code from (wire offset, value) pairs.</summary>
+            private void Default(byte code, int len, params int[] offsetValue)
+            {
+                byte[] body = new byte[len - 3];
+                for (int i = 0; i < offsetValue.Length; i += 2)
+                {
+                    body[offsetValue[i] - 7] = (byte)offsetValue[i + 1];
+                }
+                Stored[code] = body;
+            }
         }
 
         private readonly object sync = new object();
