@@ -25,7 +25,7 @@ namespace TP_L.Stubs
         public const short PeakValue = 380;
         public const int SpotY = 23;
         public const int FrameIntervalMs = 250;
-        public const string FirmwareRevision = "7.00";
+        public string FirmwareRevision { get; set; } = "7.00";
 
         private class SensorState
         {
