@@ -19,7 +19,7 @@ namespace TP_L
             emiUpDown.Maximum = 1.00M;
             emiUpDown.Value = 1.00M;
             emiUpDown.SetBounds(10, 22, 70, 20);
-            setRangeLabel.SetBounds(96, 25, 180, 16);
+            setRangeLabel.SetBounds(96, 24, 180, 20);
             setGroupBox.Controls.Add(emiUpDown);
             setGroupBox.Controls.Add(setRangeLabel);
             this.Name = "EmissivitySetForm";

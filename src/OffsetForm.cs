@@ -18,8 +18,8 @@ namespace TP_L
             offsetUpDown.Minimum = -128M;
             offsetUpDown.Maximum = 128M;
             offsetUpDown.SetBounds(10, 22, 70, 20);
-            unitLabel.SetBounds(82, 25, 40, 16);
-            setRangeLabel.SetBounds(124, 25, 156, 16);
+            unitLabel.SetBounds(82, 24, 40, 20);
+            setRangeLabel.SetBounds(124, 24, 156, 20);
             setGroupBox.Controls.AddRange(new Control[] { offsetUpDown, unitLabel, setRangeLabel });
             this.Name = "OffsetForm";
             stringSetMethod();
