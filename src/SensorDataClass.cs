@@ -23,7 +23,7 @@ namespace TP_L
         /// </summary>
         public double[,] SensorTemp { get; set; }
         /// <summary>
-        /// 過去フレーム [x, y, k] (k = 0 が最新)
+        /// 過去の受信フレーム [x, y, k] (k = 0 が最新、センサの向きで℃)
         /// </summary>
         public double[,,] SensorTempData { get; set; }
         public Bitmap SensorBmp { get; set; }
@@ -87,29 +87,30 @@ namespace TP_L
         }
 
         /// <summary>
-        /// フレームの終わり: 単位変換、画像処理、画像作成、警報状態の更新
+        /// フレームの終わり: 画像処理 (フレーム平均 → メディアン → 平滑化、センサの向きと℃のまま)、
+        /// 単位変換と反転、画像作成、警報状態の更新
         /// </summary>
         public void setFrame(int inStatus)
         {
-            double[,] temp = new double[XSIZE, YSIZE];
-            for (int x = 0; x < XSIZE; x++)
-            {
-                for (int y = 0; y < YSIZE; y++)
-                {
-                    temp[rotX(x), rotY(y)] = toScale(receiveTemp[x, y]);
-                }
-            }
-            temp = frameAverage(temp);
-            if (SmoothFlag)
-            {
-                temp = filter3x3(temp, false);
-            }
+            double[,] temp = frameAverage(receiveTemp);
             if (MedianFlag)
             {
                 temp = filter3x3(temp, true);
             }
-            SensorTemp = temp;
-            SensorBmp = drawBmp(temp, TransFlag);
+            if (SmoothFlag)
+            {
+                temp = filter3x3(temp, false);
+            }
+            double[,] ret = new double[XSIZE, YSIZE];
+            for (int x = 0; x < XSIZE; x++)
+            {
+                for (int y = 0; y < YSIZE; y++)
+                {
+                    ret[rotX(x), rotY(y)] = toScale(temp[x, y]);
+                }
+            }
+            SensorTemp = ret;
+            SensorBmp = drawBmp(ret, TransFlag);
             AlarmStatus = inStatus;
         }
 
@@ -169,7 +170,8 @@ namespace TP_L
         }
 
         /// <summary>
-        /// 3x3 の平均 (median = false) またはメディアン。端では画像内のセルだけを使う。
+        /// 3x3 の平均 (median = false) またはメディアン。端では画像内のセルだけを使い、
+        /// セル数が偶数なら中央の2つの平均をメディアンとする。
         /// </summary>
         private static double[,] filter3x3(double[,] inTemp, bool median)
         {
@@ -190,7 +192,7 @@ namespace TP_L
                     if (median)
                     {
                         Array.Sort(cells, 0, n);
-                        ret[x, y] = cells[n / 2];
+                        ret[x, y] = (cells[(n - 1) / 2] + cells[n / 2]) / 2;
                     }
                     else
                     {
