@@ -23,7 +23,7 @@ namespace TP_L.Stubs
         public const int Height = 47;
         public const short FieldValue = 250;
         public const short PeakValue = 380;
-        public const int SpotY = 23;
+        public const int SpotY = 16;
         public const int FrameIntervalMs = 250;
         public const string FirmwareRevision = "7.00";
 
@@ -148,8 +148,9 @@ namespace TP_L.Stubs
         /// <summary>
         /// The synthetic frame in tenths of a degree C, indexed [x 0..47, y 0..46]. Every cell is
         /// 250 (25.0 C) except a round warm spot of radius 5 around (SpotX(sensorNo, frameNo),
-        /// SpotY = 23): there the value is 250 + 130 * (25 - d2) / 25 (d2 = squared distance in
-        /// cells), so the single hottest cell is the centre at 380 (38.0 C).
+        /// SpotY = 16, above the middle row so that an up-down flip shows): there the value is
+        /// 250 + 130 * (25 - d2) / 25 (d2 = squared distance in cells), so the single hottest cell
+        /// is the centre at 380 (38.0 C).
         /// </summary>
         public static short[,] MakeFrame(byte sensorNo, int frameNo)
         {
