@@ -755,9 +755,10 @@ namespace TP_L
                 alarmAreaEndX = (int)alarmAreaEndXUpDown.Value;
                 alarmAreaEndY = (int)alarmAreaEndYUpDown.Value;
             }
-            else
+            else if (this.Enabled)
             {
-                // When the group is disabled, the area is widened to the full spinner range and
+                // When the group itself is disabled (not the whole form, as a modal message box
+                // does under Mono), the area is widened to the full spinner range and
                 // the extraction area is cleared and hidden, so no stale area gets drawn or sent.
                 alarmAreaStartXUpDown.Value = alarmAreaStartXUpDown.Minimum;
                 alarmAreaStartYUpDown.Value = alarmAreaStartYUpDown.Minimum;
