@@ -1,0 +1,260 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TP_L.Stubs;
+using Xunit;
+
+namespace TP_L.Tests
+{
+    [Collection("UI")]
+    public class AlarmSettingTest
+    {
+        [Fact]
+        public void SetThenReadShowsWhatWasWritten()
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    UiHelper.Find<ComboBox>(dialog, "sensorComboBox").SelectedIndex = 1;
+                    UiHelper.Find<RadioButton>(dialog, "alarm1OverButton").Checked = true;
+                    UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value = 33;
+                    UiHelper.Find<ComboBox>(dialog, "alarmImageSaveBox").SelectedIndex = 1;
+                    SetArea(dialog, 10, 15, 30, 30);
+                    Press(dialog, "alarmSetButton");
+
+                    UiHelper.Find<RadioButton>(dialog, "alarm1NoOutButton").Checked = true;
+                    UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value = 50;
+                    UiHelper.Find<ComboBox>(dialog, "alarmImageSaveBox").SelectedIndex = 0;
+                    Assert.Equal(new[] { 0, 0, 47, 46 }, Area(dialog));
+                    Press(dialog, "alarmReadButton");
+
+                    Assert.True(UiHelper.Find<RadioButton>(dialog, "alarm1OverButton").Checked);
+                    Assert.Equal(33, UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value);
+                    Assert.Equal(1, UiHelper.Find<ComboBox>(dialog, "alarmImageSaveBox").SelectedIndex);
+                    Assert.Equal(new[] { 10, 15, 30, 30 }, Area(dialog));
+                });
+                main.Close();
+            });
+            standIn.Stop();
+        }
+
+        /// <summary>
+        /// A threshold typed in the unit of softUnit goes to the sensor in Celsius (read back with
+        /// softUnit 0) and comes back in that unit. Celsius itself is the round trip above.
+        /// </summary>
+        [Theory]
+        [InlineData(1, 95, 35)]
+        [InlineData(2, 308, 35)]
+        public void ThresholdTravelsInCelsiusAndShowsInTheUnitOfSoftUnit(int unit, int shown, int celsius)
+        {
+            int savedUnit = Properties.Settings.Default.softUnit;
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            try
+            {
+                UiHelper.RunUi(() =>
+                {
+                    InUnit(standIn.Port, unit, dialog =>
+                    {
+                        UiHelper.Find<RadioButton>(dialog, "alarm1OverButton").Checked = true;
+                        UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value = shown;
+                        Press(dialog, "alarmSetButton");
+                    });
+                    InUnit(standIn.Port, 0, dialog =>
+                    {
+                        Press(dialog, "alarmReadButton");
+                        Assert.Equal(celsius, UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value);
+                    });
+                    InUnit(standIn.Port, unit, dialog =>
+                    {
+                        Press(dialog, "alarmReadButton");
+                        Assert.Equal(shown, UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value);
+                    });
+                });
+            }
+            finally
+            {
+                standIn.Stop();
+                Properties.Settings.Default.softUnit = savedUnit;
+                StringClass.selectedTemperatureScale = savedUnit;
+            }
+        }
+
+        /// <summary>
+        /// The area drawn on the rotated image is mirrored into the sensor's own orientation on
+        /// set (read back unrotated) and mirrored back on read.
+        /// </summary>
+        [Theory]
+        [InlineData(1, 10, 16, 30, 31)]
+        [InlineData(2, 17, 15, 37, 30)]
+        [InlineData(3, 17, 16, 37, 31)]
+        public void AreaIsMirroredByRotNo(int rotNo, int startX, int startY, int endX, int endY)
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                Rotate(main, rotNo);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    UiHelper.Find<RadioButton>(dialog, "alarm1OverButton").Checked = true;
+                    SetArea(dialog, 10, 15, 30, 30);
+                    Press(dialog, "alarmSetButton");
+                });
+                Rotate(main, 0);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    Press(dialog, "alarmReadButton");
+                    Assert.Equal(new[] { startX, startY, endX, endY }, Area(dialog));
+                });
+                Rotate(main, rotNo);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    Press(dialog, "alarmReadButton");
+                    Assert.Equal(new[] { 10, 15, 30, 30 }, Area(dialog));
+                });
+                main.Close();
+            });
+            standIn.Stop();
+        }
+
+        /// <summary>
+        /// No sensor at the port: the alarm reset is given up (after about 17 s) with SENDERROR and
+        /// the controls come back.
+        /// </summary>
+        [Fact]
+        public void UnansweredCommandShowsSendErrorAndGivesTheControlsBack()
+        {
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(UiHelper.FreePort());
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    Button readButton = UiHelper.Find<Button>(dialog, "alarmReadButton");
+                    UiHelper.Find<Button>(dialog, "alarmResetButton").PerformClick();
+                    Assert.False(readButton.Enabled);
+                    Assert.True(UiHelper.WaitFor(() => readButton.Enabled, 25000));
+                    Assert.Equal(StringClass.SENDERROR, UiHelper.Find<TextBox>(dialog, "alarmMessageTextBox").Text);
+                    Assert.True(UiHelper.Find<Button>(dialog, "alarmSetButton").Enabled);
+                    Assert.True(dialog.ControlBox);
+                });
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// A warm spot over the alarm 1 threshold lights lamp 1 and leaves an alarm image; "View
+        /// Alarm Image" shows it, "Delete" erases it, and the next view reports NOALARMIMAGE
+        /// without losing the area or the controls.
+        /// </summary>
+        [Fact]
+        public void AlarmImageIsShownThenDeleted()
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                main.Controls.OfType<Button>().Single().PerformClick();
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    UiHelper.Find<RadioButton>(dialog, "alarm1OverButton").Checked = true;
+                    UiHelper.Find<NumericUpDown>(dialog, "alarm1UpDown").Value = 30;
+                    UiHelper.Find<ComboBox>(dialog, "alarmImageSaveBox").SelectedIndex = 1;
+                    SetArea(dialog, 5, 5, 42, 40);
+                    Press(dialog, "alarmSetButton");
+                    PictureBox lamp1 = UiHelper.Find<PictureBox>(dialog, "lamp1Box");
+                    Color lit = ((Bitmap)dialog.AlarmImageList.Images[6]).GetPixel(0, 0);
+                    Assert.True(UiHelper.WaitFor(() => lamp1.Image != null && ((Bitmap)lamp1.Image).GetPixel(0, 0) == lit));
+
+                    UiHelper.Find<Button>(dialog, "alarmImageCheckButton").PerformClick();
+                    Assert.True(UiHelper.WaitFor(() => Application.OpenForms.Cast<Form>()
+                        .Any(f => f.Text == StringClass.ALARMIMAGEFORM && f.Controls.OfType<PictureBox>().Any())));
+                    Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmReadButton").Enabled));
+
+                    Press(dialog, "alarmImageEraseButton");
+                    Assert.Equal(StringClass.NOALARMIMAGE, PressForMessage(UiHelper.Find<Button>(dialog, "alarmImageCheckButton")));
+                    Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmReadButton").Enabled));
+                    Assert.Equal(new[] { 5, 5, 42, 40 }, Area(dialog));
+                });
+                main.Close();
+            });
+            standIn.Stop();
+        }
+
+        /// <summary>Presses the dialog's button and waits until the reply gives the controls back with "OK".</summary>
+        private static void Press(AlarmSetForm dialog, string buttonName)
+        {
+            UiHelper.Find<Button>(dialog, buttonName).PerformClick();
+            Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmReadButton").Enabled));
+            Assert.Equal("OK", UiHelper.Find<TextBox>(dialog, "alarmMessageTextBox").Text);
+        }
+
+        /// <summary>
+        /// Presses the button, closes the modal message box it leads to (Mono's MessageBoxForm,
+        /// which keeps its text in msgbox_text) and returns the text.
+        /// </summary>
+        private static string PressForMessage(Button button)
+        {
+            string text = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Stop();
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            button.PerformClick();
+            Assert.True(UiHelper.WaitFor(() => text != null));
+            timer.Dispose();
+            return text;
+        }
+
+        /// <summary>Opens a main window with this softUnit (it hands it to the sensors and the texts) and uses the alarm dialog.</summary>
+        private static void InUnit(int port, int unit, Action<AlarmSetForm> action)
+        {
+            Properties.Settings.Default.softUnit = unit;
+            MainForm main = UiHelper.OpenMain(port);
+            UiHelper.UseDialog(main, StringClass.SENSORALARMSETMENU, action);
+            main.Close();
+        }
+
+        /// <summary>Sets the image rotation (RotNo) of all sensors in the image process dialog.</summary>
+        private static void Rotate(MainForm main, int rotNo)
+        {
+            UiHelper.UseDialog<ImageProcessSetForm>(main, StringClass.IMAGEPROCESSMENU, dialog =>
+            {
+                UiHelper.Find<CheckBox>(dialog, "rotUpDownCheckBox").Checked = (rotNo & 1) != 0;
+                UiHelper.Find<CheckBox>(dialog, "rotRightLeftCheckBox").Checked = (rotNo & 2) != 0;
+                UiHelper.Find<Button>(dialog, "setButton").PerformClick();
+            });
+        }
+
+        private static void SetArea(AlarmSetForm dialog, int startX, int startY, int endX, int endY)
+        {
+            UiHelper.Find<NumericUpDown>(dialog, "alarmAreaStartXUpDown").Value = startX;
+            UiHelper.Find<NumericUpDown>(dialog, "alarmAreaStartYUpDown").Value = startY;
+            UiHelper.Find<NumericUpDown>(dialog, "alarmAreaEndXUpDown").Value = endX;
+            UiHelper.Find<NumericUpDown>(dialog, "alarmAreaEndYUpDown").Value = endY;
+        }
+
+        private static int[] Area(AlarmSetForm dialog)
+        {
+            return new[] { "alarmAreaStartXUpDown", "alarmAreaStartYUpDown", "alarmAreaEndXUpDown", "alarmAreaEndYUpDown" }
+                .Select(name => (int)UiHelper.Find<NumericUpDown>(dialog, name).Value).ToArray();
+        }
+    }
+}
