@@ -1059,11 +1059,15 @@ namespace TP_L
                     this.tableSaveOnradioButton.Checked = true;
                 }
 
+                // The cut limits are opened and the reference lowered first, so the ValueChanged
+                // rules let the values below and the cut values loaded further down through
+                // unchanged, whatever the controls held before.
+                this.H_Cut_UpDown.Value = this.H_Cut_UpDown.Maximum;
+                this.L_Cut_UpDown.Value = this.L_Cut_UpDown.Minimum;
+                this.ScreeningValueUpDown.Value = this.L_Cut_UpDown.Minimum;
                 switch (StringClass.selectedTemperatureScale)
                 {
-                    // Device temperatures are in °C. These writes pass through the ValueChanged
-                    // rules, which compare against the cut limits the controls hold now, since the
-                    // cut values are loaded further down.
+                    // Device temperatures are in °C.
                     case 0:
                         this.AlarmValueUpDown.Value = Convert.ToDecimal(sc_parameter.d_scWarningTEMP);
                         this.ScreeningValueUpDown.Value = Convert.ToDecimal(sc_parameter.d_scStandardTEMP);
@@ -1688,7 +1692,7 @@ namespace TP_L
                     this.Ave_MaxMinLabel.Location = new System.Drawing.Point(135, 98);
                     this.Ave_FrequencyLabel.Text = "使用データ数";
 
-                    int framValue = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_FrameDataOutPutFrequency;
+                    int framValue = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_MovingAverageFrequency;
                     if (this.Ave_FrequencyUpDown.Value > 10 || this.Ave_FrequencyUpDown.Value < 3)
                     {
                         if (this.Ave_FrequencyUpDown.Value > 10)
@@ -1762,8 +1766,8 @@ namespace TP_L
         private void H_Cut_UpDown_ValueChanged(object sender, EventArgs e)
         {
             if (this.L_Cut_UpDown.Value >= this.H_Cut_UpDown.Value) { this.H_Cut_UpDown.Value = this.L_Cut_UpDown.Value + (decimal)0.1; }
-            if (this.AlarmValueUpDown.Value >= this.H_Cut_UpDown.Value) { this.AlarmValueUpDown.Value = this.H_Cut_UpDown.Value; }
             if (this.ScreeningValueUpDown.Value >= this.H_Cut_UpDown.Value) { this.ScreeningValueUpDown.Value = this.H_Cut_UpDown.Value - (decimal)0.1; }
+            if (this.AlarmValueUpDown.Value >= this.H_Cut_UpDown.Value) { this.AlarmValueUpDown.Value = this.H_Cut_UpDown.Value; }
         }
 
         private void L_Cut_UpDown_ValueChanged(object sender, EventArgs e)
@@ -1840,6 +1844,7 @@ namespace TP_L
             {
                 sc_onoffFlg = ((SensorDataClass)this.sensorArrayList[this.sensorComboBox.SelectedIndex]).sc_ONOFFflg;
                 sensorNo = (byte)((SensorDataClass)this.sensorArrayList[this.sensorComboBox.SelectedIndex]).SensorNo;
+                command.SendIPAddress = ((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).SensorIP;
             };
 
             ControlUtilClass.SafelyOperated(this, methodInvoker);
@@ -2090,7 +2095,6 @@ namespace TP_L
                 }
 
                 alarmMessageTextBox.Text = StringClass.SENDSETDATAMESSAGE;
-                command.SendIPAddress = ((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).SensorIP;
                 command.SetGetScreeningParameterCommand(subcode, sensorNo, sc_OnOff_flg, sc_Ave_frequency, sc_WarningVal,
                     sc_StandardVal, sc_Algorithm, sc_FramedataOutputFrequency, sc_alarmOutStyle, sc_alarmImageSaveFlag, alarmStartX, alarmEndX,
                     alarmStartY, alarmEndY, sc_MedianVal, sc_TableSaveOnOff, sc_H_Cut_Val, sc_L_Cut_Val);
