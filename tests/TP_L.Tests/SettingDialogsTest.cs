@@ -65,8 +65,8 @@ namespace TP_L.Tests
                 Press(dialog, "setButton", "setButton");
                 on.Checked = true;
                 Press(dialog, "checkButton", "setButton");
-                Assert.True(off.Checked);
-                Assert.False(on.Checked);
+                // the callback gives the buttons back before it shows the reported state
+                Assert.True(UiHelper.WaitFor(() => off.Checked && !on.Checked));
             }));
         }
 
