@@ -198,8 +198,7 @@ namespace TP_L.Tests
         }
 
         /// <summary>
-        /// Presses the button, closes the modal message box it leads to (Mono's MessageBoxForm,
-        /// which keeps its text in msgbox_text) and returns the text.
+        /// Presses the button, closes the modal message box it leads to and returns its text.
         /// </summary>
         private static string PressForMessage(Button button)
         {
@@ -208,11 +207,10 @@ namespace TP_L.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form box = UiHelper.OpenMessageBox(out text);
                 if (box != null)
                 {
                     timer.Stop();
-                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     box.Close();
                 }
             };

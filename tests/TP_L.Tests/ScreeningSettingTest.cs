@@ -144,11 +144,11 @@ namespace TP_L.Tests
                         answer.Interval = 50;
                         answer.Tick += delegate
                         {
-                            // Mono shows MessageBox as an internal MessageBoxForm holding its text.
-                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                            string text;
+                            Form box = UiHelper.OpenMessageBox(out text);
                             if (box != null && box.DialogResult == DialogResult.None)
                             {
-                                messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                                messages.Add(text);
                                 box.DialogResult = DialogResult.OK;
                             }
                         };

@@ -155,7 +155,7 @@ namespace TP_L.Tests
             Assert.Equal("OK", Get<TextBox>(dialog, "messageTextBox").Text);
         }
 
-        /// <summary>Clicks the button, closes the message box it opens (Mono's MessageBoxForm) and returns its text, or null.</summary>
+        /// <summary>Clicks the button, closes the message box it opens and returns its text, or null.</summary>
         private static string ClickClosingMessageBox(Button button)
         {
             string text = null;
@@ -163,10 +163,11 @@ namespace TP_L.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                string shown;
+                Form box = UiHelper.OpenMessageBox(out shown);
                 if (box != null)
                 {
-                    text = Get<string>(box, "msgbox_text");
+                    text = shown;
                     box.Close();
                 }
             };

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -112,6 +113,17 @@ namespace TP_L.Tests
             {
                 throw new Exception("dialog step failed", failure);
             }
+        }
+
+        /// <summary>
+        /// The open message box and its text, or null: Mono shows MessageBox as an internal
+        /// MessageBoxForm that keeps its text in msgbox_text.
+        /// </summary>
+        public static Form OpenMessageBox(out string text)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+            text = box == null ? null : (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            return box;
         }
 
         public static TControl Find<TControl>(Control parent, string name) where TControl : Control
