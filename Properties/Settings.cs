@@ -24,8 +24,11 @@ namespace TP_L.Properties
             base.Save();
         }
 
+        /// <summary>
+        /// 画面の構成 0:スクリーニング設定なし 1:すべての設定 2:簡易表示
+        /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int tpuFlag
         {
             get { return ((int)(this["tpuFlag"])); }

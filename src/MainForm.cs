@@ -336,6 +336,8 @@ namespace TP_L
             sensorSetMenu.DropDownItems.AddRange(new ToolStripItem[] { alarmSetMenuItem, screeningSetMenuItem, samplingCountMenuItem, emissivitySetMenuItem, offsetMenuItem, selfResetMenuItem });
             alarmSetMenuItem.Click += new EventHandler(alarmSetMenuItem_Click);
             screeningSetMenuItem.Click += new EventHandler(screeningSetMenuItem_Click);
+            // スクリーニング設定画面は tpuFlag 1 と 2 の画面構成用
+            screeningSetMenuItem.Available = Properties.Settings.Default.tpuFlag == 1 || Properties.Settings.Default.tpuFlag == 2;
             samplingCountMenuItem.Text = "警報判定回数設定";
             samplingCountMenuItem.Click += new EventHandler(samplingCountMenuItem_Click);
             emissivitySetMenuItem.Click += new EventHandler(emissivitySetMenuItem_Click);

@@ -45,8 +45,9 @@ namespace TP_L.Tests
         }
 
         /// <summary>
-        /// A threshold typed in the unit of softUnit goes to the sensor in Celsius (read back with
-        /// softUnit 0) and comes back in that unit. Celsius itself is the round trip above.
+        /// A threshold typed in the unit of softUnit goes to the sensor in whole degrees Celsius
+        /// (tpuFlag 0, read back with softUnit 0) and comes back in that unit. Celsius in tenths
+        /// (tpuFlag 1) is the round trip above.
         /// </summary>
         [Theory]
         [InlineData(1, 95, 35)]
@@ -54,6 +55,8 @@ namespace TP_L.Tests
         public void ThresholdTravelsInCelsiusAndShowsInTheUnitOfSoftUnit(int unit, int shown, int celsius)
         {
             int savedUnit = Properties.Settings.Default.softUnit;
+            int savedTpuFlag = Properties.Settings.Default.tpuFlag;
+            Properties.Settings.Default.tpuFlag = 0;
             SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
             standIn.Start();
             try
@@ -81,6 +84,7 @@ namespace TP_L.Tests
             finally
             {
                 standIn.Stop();
+                Properties.Settings.Default.tpuFlag = savedTpuFlag;
                 Properties.Settings.Default.softUnit = savedUnit;
                 StringClass.selectedTemperatureScale = savedUnit;
             }
