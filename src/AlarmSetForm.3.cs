@@ -546,23 +546,24 @@ namespace TP_L
                     alarmTempUpLimit1Edge.bottom = command_filed_6;
 
                     byte frame_flg = (byte)17;
+                    int changeRateScale = (Properties.Settings.Default.tpuFlag == 1 || Properties.Settings.Default.tpuFlag == 2) ? 10 : 1;
 
                     //変更率設定
                     if (tb_AlarmSetting1.SelectedIndex == 1)
                     {
                         // With the change-rate tab active, field 7-8 holds the change-rate value
-                        // instead of the limit, converted to whole degrees Celsius with no ×10
-                        // scaling.
+                        // instead of the limit, converted to degrees Celsius, in tenths when the
+                        // tenths flag is set, like the thresholds.
                         switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                         {
                             case 0://摂氏
-                                command_filed_7_8 = (int)this.UpD_ChangeRateAlarm1Val.Value;
+                                command_filed_7_8 = (int)(this.UpD_ChangeRateAlarm1Val.Value * changeRateScale);
                                 break;
                             case 1://華氏
-                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 32.0) * (5.0 / 9.0)));
+                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 32.0) * (5.0 / 9.0)) * changeRateScale);
                                 break;
                             case 2://ケルビン
-                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 273.15)));
+                                command_filed_7_8 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm1Val.Value - 273.15)) * changeRateScale);
                                 break;
                             default:
                                 break;
@@ -574,13 +575,13 @@ namespace TP_L
                         switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                         {
                             case 0://摂氏
-                                command_filed_9_10 = (int)this.UpD_ChangeRateAlarm2Val.Value;
+                                command_filed_9_10 = (int)(this.UpD_ChangeRateAlarm2Val.Value * changeRateScale);
                                 break;
                             case 1://華氏
-                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 32.0) * (5.0 / 9.0)));
+                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 32.0) * (5.0 / 9.0)) * changeRateScale);
                                 break;
                             case 2://ケルビン
-                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 273.15)));
+                                command_filed_9_10 = (int)Math.Round((((double)this.UpD_ChangeRateAlarm2Val.Value - 273.15)) * changeRateScale);
                                 break;
                             default:
                                 break;

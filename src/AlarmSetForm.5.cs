@@ -619,22 +619,24 @@ namespace TP_L
                         workAlarmAreaRect.bottom = alarmYMax;
                     }
                     byte AlCondtion = 17;
+                    int changeRateScale = (Settings.Default.tpuFlag == 1 || Settings.Default.tpuFlag == 2) ? 10 : 1;
                     if (tb_AlarmSetting1.SelectedIndex == 1)
                     {
                         switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                         {
                             case 0://degC℃（摂氏）
                                 // For the rate-of-change tab, alarm1 is replaced by the rate
-                                // value. The °F and K cases apply the absolute conversion,
-                                // including the 32 and 273.15 offsets, to this rate value too.
-                                alarm1 = ((int)UpD_ChangeRateAlarm1Val.Value);
+                                // value, in tenths under the same flag as the thresholds. The °F
+                                // and K cases apply the absolute conversion, including the 32 and
+                                // 273.15 offsets, to this rate value too.
+                                alarm1 = (int)(UpD_ChangeRateAlarm1Val.Value * changeRateScale);
                                 break;
                             case 1://degF(℉)
-                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - (double)32) * (5.0 / 9.0));
+                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - (double)32) * (5.0 / 9.0) * changeRateScale);
                                 break;
                             case 2:
                                 //ケルビン
-                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - 273.15));
+                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - 273.15) * changeRateScale);
                                 break;
                             default:
                                 break;
@@ -646,14 +648,14 @@ namespace TP_L
                         switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                         {
                             case 0://degC℃（摂氏）
-                                alarm2 = ((int)UpD_ChangeRateAlarm2Val.Value);
+                                alarm2 = (int)(UpD_ChangeRateAlarm2Val.Value * changeRateScale);
                                 break;
                             case 1://degF(℉)
-                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - (double)32) * (5.0 / 9.0));
+                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - (double)32) * (5.0 / 9.0) * changeRateScale);
                                 break;
                             case 2:
                                 //ケルビン
-                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - 273.15));
+                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - 273.15) * changeRateScale);
                                 break;
                             default:
                                 break;

@@ -149,10 +149,10 @@ namespace TP_L
                 }
                 return;
             }
-            Bitmap image = alarmImageFlag ? BitmapDrowClass.expandBmp(SensorDataClass.drawBmp(alarmImageTemp, false), 4) : null;
+            SensorDataClass sensor = (SensorDataClass)sensorList[e.SensorNo];
+            Bitmap image = alarmImageFlag ? BitmapDrowClass.expandBmp(SensorDataClass.drawBmp(sensor.toDisplayTemp(alarmImageTemp), false), 4) : null;
             // 取得のために止めたデータ要求を戻し、警報設定画面を操作できるようにする
             CommandClass command = CommandClass.Instance;
-            SensorDataClass sensor = (SensorDataClass)sensorList[e.SensorNo];
             if (command.SerialFlag)
             {
                 sensor.FrameDataRequestTimer.Enabled = sensor.FrameDataRequestTimerStatus;

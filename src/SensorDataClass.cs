@@ -101,17 +101,26 @@ namespace TP_L
             {
                 temp = filter3x3(temp, false);
             }
+            double[,] ret = toDisplayTemp(temp);
+            SensorTemp = ret;
+            SensorBmp = drawBmp(ret, TransFlag);
+            AlarmStatus = inStatus;
+        }
+
+        /// <summary>
+        /// センサの向きの温度 (℃) を RotNo で反転し、CurrentTempScaleType の単位にする
+        /// </summary>
+        public double[,] toDisplayTemp(double[,] inTemp)
+        {
             double[,] ret = new double[XSIZE, YSIZE];
             for (int x = 0; x < XSIZE; x++)
             {
                 for (int y = 0; y < YSIZE; y++)
                 {
-                    ret[rotX(x), rotY(y)] = toScale(temp[x, y]);
+                    ret[rotX(x), rotY(y)] = toScale(inTemp[x, y]);
                 }
             }
-            SensorTemp = ret;
-            SensorBmp = drawBmp(ret, TransFlag);
-            AlarmStatus = inStatus;
+            return ret;
         }
 
         private int rotX(int x)

@@ -45,6 +45,47 @@ namespace TP_L.Tests
         }
 
         /// <summary>
+        /// A change-rate alarm goes out in tenths like the thresholds (tpuFlag 1) and reads back as
+        /// written: value, direction, compared value, change time and analog output.
+        /// </summary>
+        [Fact]
+        public void ChangeRateSetThenReadShowsWhatWasWritten()
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    UiHelper.Find<ComboBox>(dialog, "sensorComboBox").SelectedIndex = 1;
+                    Press(dialog, "alarmReadButton");
+                    UiHelper.Find<TabControl>(dialog, "tb_AlarmSetting1").SelectedIndex = 1;
+                    UiHelper.Find<NumericUpDown>(dialog, "UpD_ChangeRateAlarm1Val").Value = 5;
+                    UiHelper.Find<RadioButton>(dialog, "rbn_ChangeRateAlarm1Low").Checked = true;
+                    UiHelper.Find<RadioButton>(dialog, "rbn_ChangeRateAlarm1MinVal").Checked = true;
+                    UiHelper.Find<NumericUpDown>(dialog, "nUD_ChangeRateAlarm_FrametimeVal1").Value = 20;
+                    UiHelper.Find<ComboBox>(dialog, "AnalogOutPutsettingCombobox").SelectedIndex = 1;
+                    Press(dialog, "alarmSetButton");
+
+                    UiHelper.Find<TabControl>(dialog, "tb_AlarmSetting1").SelectedIndex = 0;
+                    UiHelper.Find<NumericUpDown>(dialog, "UpD_ChangeRateAlarm1Val").Value = 9;
+                    UiHelper.Find<ComboBox>(dialog, "AnalogOutPutsettingCombobox").SelectedIndex = 0;
+                    Press(dialog, "alarmReadButton");
+
+                    Assert.Equal(1, UiHelper.Find<TabControl>(dialog, "tb_AlarmSetting1").SelectedIndex);
+                    Assert.Equal(5, UiHelper.Find<NumericUpDown>(dialog, "UpD_ChangeRateAlarm1Val").Value);
+                    Assert.True(UiHelper.Find<RadioButton>(dialog, "rbn_ChangeRateAlarm1Low").Checked);
+                    Assert.True(UiHelper.Find<RadioButton>(dialog, "rbn_ChangeRateAlarm1MinVal").Checked);
+                    Assert.Equal(20, UiHelper.Find<NumericUpDown>(dialog, "nUD_ChangeRateAlarm_FrametimeVal1").Value);
+                    Assert.Equal(1, UiHelper.Find<ComboBox>(dialog, "AnalogOutPutsettingCombobox").SelectedIndex);
+                });
+                main.Close();
+            });
+            standIn.Stop();
+        }
+
+        /// <summary>
         /// A threshold typed in the unit of softUnit goes to the sensor in whole degrees Celsius
         /// (tpuFlag 0, read back with softUnit 0) and comes back in that unit. Celsius in tenths
         /// (tpuFlag 1) is the round trip above.
@@ -155,7 +196,7 @@ namespace TP_L.Tests
 
         /// <summary>
         /// A warm spot over the alarm 1 threshold lights lamp 1 and leaves an alarm image; "View
-        /// Alarm Image" shows it, "Delete" erases it, and the next view reports NOALARMIMAGE
+        /// Alarm Image" shows it mirrored like the live image, "Delete" erases it, and the next view reports NOALARMIMAGE
         /// without losing the area or the controls.
         /// </summary>
         [Fact]
@@ -166,6 +207,7 @@ namespace TP_L.Tests
             UiHelper.RunUi(() =>
             {
                 MainForm main = UiHelper.OpenMain(standIn.Port);
+                Rotate(main, 1);
                 main.Controls.OfType<Button>().Single().PerformClick();
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
                 {
@@ -179,8 +221,17 @@ namespace TP_L.Tests
                     Assert.True(UiHelper.WaitFor(() => lamp1.Image != null && ((Bitmap)lamp1.Image).GetPixel(0, 0) == lit));
 
                     UiHelper.Find<Button>(dialog, "alarmImageCheckButton").PerformClick();
-                    Assert.True(UiHelper.WaitFor(() => Application.OpenForms.Cast<Form>()
-                        .Any(f => f.Text == StringClass.ALARMIMAGEFORM && f.Controls.OfType<PictureBox>().Any())));
+                    PictureBox shown = null;
+                    Assert.True(UiHelper.WaitFor(() => (shown = Application.OpenForms.Cast<Form>().Where(f => f.Text == StringClass.ALARMIMAGEFORM)
+                        .SelectMany(f => f.Controls.OfType<PictureBox>()).FirstOrDefault()) != null));
+                    // the warm spot's hottest cell (the reddest pixel of the enlarged picture) upside down, as in the live image
+                    Bitmap picture = (Bitmap)shown.Image;
+                    int hottest = Enumerable.Range(0, picture.Width * picture.Height).OrderByDescending(i =>
+                    {
+                        Color color = picture.GetPixel(i % picture.Width, i / picture.Width);
+                        return color.R - color.G - color.B;
+                    }).First();
+                    Assert.Equal(SensorDataClass.YSIZE - 1 - SensorStandIn.SpotY, hottest / picture.Width / 4);
                     Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmReadButton").Enabled));
 
                     Press(dialog, "alarmImageEraseButton");
