@@ -196,8 +196,8 @@ namespace TP_L.Tests
 
         /// <summary>
         /// A warm spot over the alarm 1 threshold lights lamp 1 and leaves an alarm image; "View
-        /// Alarm Image" shows it mirrored like the live image, "Delete" erases it, and the next view reports NOALARMIMAGE
-        /// without losing the area or the controls.
+        /// Alarm Image" shows it mirrored like the live image, "Delete" erases it, and the next view
+        /// reports NOALARMIMAGE without losing the area or the controls.
         /// </summary>
         [Fact]
         public void AlarmImageIsShownThenDeleted()
