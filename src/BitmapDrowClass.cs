@@ -267,7 +267,7 @@ namespace TP_L
 
             Pen tPen = new Pen(inColor, 4);
             SolidBrush sBrush = new SolidBrush(inColor);
-            Font sFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
+            Font sFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
 
             g.DrawString(inStr, sFont, sBrush, inX, inY);
 
@@ -286,15 +286,16 @@ namespace TP_L
 
             Pen tPen = new Pen(inColor, 4);
             SolidBrush sBrush = new SolidBrush(inColor);
-            Font sFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
+            Font sFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
 
             SizeF tempSize = g.MeasureString(inStr, sFont);
             // The font shrinks one point at a time until the measured text is no wider than the
-            // bitmap.
-            while (tempSize.Width > retBmp.Size.Width)
+            // bitmap, down to one point.
+            while (tempSize.Width > retBmp.Size.Width && inFontSize > 1)
             {
                 inFontSize--;
-                sFont = new Font("MS UI Gpchic", inFontSize, FontStyle.Bold);
+                sFont.Dispose();
+                sFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
                 tempSize = g.MeasureString(inStr, sFont);
             }
 
@@ -315,12 +316,14 @@ namespace TP_L
 
             Pen tPen = new Pen(inColor, 4);
             SolidBrush sBrush = new SolidBrush(inColor);
-            Font sFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
+            Font sFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
 
             // The bar is filled before the text is drawn, so the caption appears on top of it.
+            sBrush.Dispose();
             sBrush = new SolidBrush(inSqColor);
             g.FillRectangle(sBrush, inSqX, inSqY, inSqWidth, inSqHeight);
 
+            sBrush.Dispose();
             sBrush = new SolidBrush(inColor);
 
             g.DrawString(inStr, sFont, sBrush, inX, inY);

@@ -22,10 +22,10 @@ namespace TP_L{
                         // any text is assigned.
                         try{
                             // langStr keeps the font name last passed to setFont.
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }catch{
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
 
@@ -469,10 +469,10 @@ namespace TP_L{
                     {
 
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
 
@@ -896,10 +896,10 @@ namespace TP_L{
                 case 2:
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         SENSOR = "Sensor";
@@ -1316,10 +1316,10 @@ namespace TP_L{
                 case 3://de
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         SENSOR = "Sensor";
@@ -1434,12 +1434,10 @@ namespace TP_L{
                         ALARMOUTGROUP = "Konfig. Funktionen";
                         ALARMCONDITIONCOMBO1 = "Auto Alarm/Bild Reset";
                         ALARMCONDITIONCOMBO2 = "Manuell Alarm/Bild Reset";
-                        // The four contact output texts run in the opposite order to the Japanese
-                        // and English cases: both N.C. first, both N.O. last.
-                        ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                        ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                        ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                        ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                        ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                        ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                         ALARMOUTSTYLE5 = "Alarm AUS";
                         ALARMIMAGEGROUP = "Setup Bild speichern";
                         ALARMIMAGESAVECOMBO1 = "inaktiv";
@@ -1739,10 +1737,10 @@ namespace TP_L{
                 case 4://it
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         SENSOR = "Sensore";
@@ -1857,10 +1855,10 @@ namespace TP_L{
                         ALARMOUTGROUP = "Configurazione";
                         ALARMCONDITIONCOMBO1 = "Auto All./Reset immagine";
                         ALARMCONDITIONCOMBO2 = "Man. All./Reset immagine";
-                        ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                        ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                        ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                        ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                        ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                        ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                         ALARMOUTSTYLE5 = "Allarme Off";
                         ALARMIMAGEGROUP = "Impostaz. Salvataggio";
                         ALARMIMAGESAVECOMBO1 = "No";
@@ -2159,10 +2157,10 @@ namespace TP_L{
                 case 7:
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         SENSOR = "Sensore";
@@ -2277,10 +2275,10 @@ namespace TP_L{
                         ALARMOUTGROUP = "Configurazione";
                         ALARMCONDITIONCOMBO1 = "Auto All./Reset immagine";
                         ALARMCONDITIONCOMBO2 = "Man. All./Reset immagine";
-                        ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                        ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                        ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                        ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                        ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                        ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                         ALARMOUTSTYLE5 = "Allarme Off";
                         ALARMIMAGEGROUP = "Impostaz. Salvataggio";
                         ALARMIMAGESAVECOMBO1 = "No";
@@ -2577,10 +2575,10 @@ namespace TP_L{
                 case 8:
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         SENSOR = "Sensore";
@@ -2695,10 +2693,10 @@ namespace TP_L{
                         ALARMOUTGROUP = "Configurazione";
                         ALARMCONDITIONCOMBO1 = "Auto All./Reset immagine";
                         ALARMCONDITIONCOMBO2 = "Man. All./Reset immagine";
-                        ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                        ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                        ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                        ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                        ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                        ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                        ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                         ALARMOUTSTYLE5 = "Allarme Off";
                         ALARMIMAGEGROUP = "Impostaz. Salvataggio";
                         ALARMIMAGESAVECOMBO1 = "No";
@@ -2993,10 +2991,10 @@ namespace TP_L{
                 case 5://ko
                     {
                         try {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
 
@@ -3416,7 +3414,7 @@ namespace TP_L{
                             langStr = "SimSun";
                             setFont(langStr, 10);
                         } catch {
-                            langStr = "MS UI Gochic";
+                            langStr = "MS UI Gothic";
                             setFont(langStr, 10);
                         }
                         

@@ -12,9 +12,9 @@ namespace TP_L
 
 		#region  ===== static parameter ====================================
 
-		static public Font langFont=new Font("MS UI Gochic", 10, FontStyle.Regular);
+		static public Font langFont=new Font("MS UI Gothic", 10, FontStyle.Regular);
 
-		static public string langStr="MS UI Gochic";
+		static public string langStr="MS UI Gothic";
 		
 		/// <summary>
 		/// Held as int rather than the enum so setTempRange and setPoint can switch on stored

@@ -32,5 +32,21 @@ namespace TP_L.Tests
             Properties.Settings.Default.Save();
             StringClass.setStringClass(0);
         }
+
+        /// <summary>
+        /// Every language that names the contacts N.O./N.C. lists the output patterns in the order
+        /// the alarm dialog sends them, both N.O. first and both N.C. last.
+        /// </summary>
+        [Fact]
+        public void OutputPatternsAreNamedInTheOrderTheyAreSent()
+        {
+            foreach (int language in new[] { 1, 2, 3, 4, 7, 8 })
+            {
+                StringClass.setStringClass(language);
+                Assert.Equal(new[] { "AL-1 N.O./AL-2 N.O.", "AL-1 N.C./AL-2 N.O.", "AL-1 N.O./AL-2 N.C.", "AL-1 N.C./AL-2 N.C." },
+                    new[] { StringClass.ALARMOUTSTYLE1, StringClass.ALARMOUTSTYLE2, StringClass.ALARMOUTSTYLE3, StringClass.ALARMOUTSTYLE4 });
+            }
+            StringClass.setStringClass(0);
+        }
     }
 }
