@@ -419,15 +419,15 @@ namespace TP_L
                     };
                     break;
 
-                // Unlisted codes fall back to the 4 and 8 bits alone, checked by magnitude rather
-                // than by mask. For example, 5 gives outStatus 2, and 13 gives 1 + 2 = 3.
+                // Unlisted codes fall back to the 4 and 8 bits alone. For example, 5 gives
+                // outStatus 2, 10 gives 1 and 13 gives 1 + 2 = 3.
                 default:
                     int outStatus = 0;
-                    if (workStatus >= 8)
+                    if ((workStatus & 8) != 0)
                     {
                         outStatus = 1;
                     }
-                    if (workStatus >= 4)
+                    if ((workStatus & 4) != 0)
                     {
                         outStatus += 2;
                     }

@@ -816,143 +816,163 @@ namespace TP_L
             // returns without drawing, and every exit path resets syncPoint to 0.
             if (Interlocked.CompareExchange(ref syncPoint, 1, 0) == 0)
             {
-                if (this.Disposing)
+                try
                 {
-                    syncPoint = 0;
-                    return;
-                }
-
-                // SelectedIndex is read through ControlUtilClass.SafelyOperated, since this method
-                // reads a control and may be called off the UI thread.
-                MethodInvoker _close = delegate
-                {
-                    workIndex = sensorComboBox.SelectedIndex;
-                };
-
-                ControlUtilClass.SafelyOperated(this, _close);
-
-                if (((SensorDataClass)sensorArrayList[workIndex]).SensorBmp != null)
-                {
-                    // The sensor bitmap is cloned and the copy is drawn on, so the stored image
-                    // stays unmarked.
-                    image = (Bitmap)((SensorDataClass)sensorArrayList[workIndex]).SensorBmp.Clone();
-                }
-                else
-                {
-                    syncPoint = 0;
-                    return;
-                }
-
-                if (alarmAreaGroupBox.Enabled)
-                {
-                    grr = Graphics.FromImage(image);
-
-                    pen = new Pen(Color.Black);
-                    pen2 = new Pen(Color.Black);
-
-                    // Blue is used when mouseONFlag is set and red when mouseOFFFlag is set. If
-                    // both are set, red wins because it is checked second.
-                    if (mouseONFlag == true)
+                    if (this.Disposing)
                     {
-                        pen = new Pen(Color.Blue);
-                        pen2 = new Pen(Color.SkyBlue);
+                        syncPoint = 0;
+                        return;
                     }
 
-                    if (mouseOFFFlag == true)
+                    // SelectedIndex is read through ControlUtilClass.SafelyOperated, since this method
+                    // reads a control and may be called off the UI thread.
+                    MethodInvoker _close = delegate
                     {
-                        pen = new Pen(Color.Red);
-                        pen2 = new Pen(Color.Salmon);
-                    }
+                        workIndex = sensorComboBox.SelectedIndex;
+                    };
 
-                    // The corners are ordered before drawing because DrawRectangle needs a
-                    // non-negative width and height.
-                    if (alarmAreaStartX > alarmAreaEndX)
+                    ControlUtilClass.SafelyOperated(this, _close);
+
+                    if (((SensorDataClass)sensorArrayList[workIndex]).SensorBmp != null)
                     {
-                        startX = alarmAreaEndX;
-                        endX = alarmAreaStartX;
+                        // The sensor bitmap is cloned and the copy is drawn on, so the stored image
+                        // stays unmarked.
+                        image = (Bitmap)((SensorDataClass)sensorArrayList[workIndex]).SensorBmp.Clone();
                     }
                     else
                     {
-                        startX = alarmAreaStartX;
-                        endX = alarmAreaEndX;
+                        syncPoint = 0;
+                        return;
                     }
 
-                    if (alarmAreaStartY > alarmAreaEndY)
+                    if (alarmAreaGroupBox.Enabled)
                     {
-                        startY = alarmAreaEndY;
-                        endY = alarmAreaStartY;
-                    }
-                    else
-                    {
-                        startY = alarmAreaStartY;
-                        endY = alarmAreaEndY;
-                    }
+                        grr = Graphics.FromImage(image);
 
-                    if (exclusionMenuItem.Checked)
-                    {
-                        if (exAreaStartX > exAreaEndX)
+                        pen = Pens.Black;
+                        pen2 = Pens.Black;
+
+                        // Blue is used when mouseONFlag is set and red when mouseOFFFlag is set. If
+                        // both are set, red wins because it is checked second.
+                        if (mouseONFlag == true)
                         {
-                            exStartX = exAreaEndX;
-                            exEndX = exAreaStartX;
+                            pen = Pens.Blue;
+                            pen2 = Pens.SkyBlue;
+                        }
+
+                        if (mouseOFFFlag == true)
+                        {
+                            pen = Pens.Red;
+                            pen2 = Pens.Salmon;
+                        }
+
+                        // The corners are ordered before drawing because DrawRectangle needs a
+                        // non-negative width and height.
+                        if (alarmAreaStartX > alarmAreaEndX)
+                        {
+                            startX = alarmAreaEndX;
+                            endX = alarmAreaStartX;
                         }
                         else
                         {
-                            exStartX = exAreaStartX;
-                            exEndX = exAreaEndX;
+                            startX = alarmAreaStartX;
+                            endX = alarmAreaEndX;
                         }
 
-                        if (exAreaStartY > exAreaEndY)
+                        if (alarmAreaStartY > alarmAreaEndY)
                         {
-                            exStartY = exAreaEndY;
-                            exEndY = exAreaStartY;
+                            startY = alarmAreaEndY;
+                            endY = alarmAreaStartY;
                         }
                         else
                         {
-                            exStartY = exAreaStartY;
-                            exEndY = exAreaEndY;
+                            startY = alarmAreaStartY;
+                            endY = alarmAreaEndY;
                         }
 
-                        exWidth = Math.Abs(exEndX - exStartX);
-                        exHeight = Math.Abs(exEndY - exStartY);
-
-                        // A zero width or height is raised to 1 so that a single-point area still
-                        // shows up as a frame.
-                        if (exWidth == 0)
+                        if (exclusionMenuItem.Checked)
                         {
-                            exWidth = 1;
+                            if (exAreaStartX > exAreaEndX)
+                            {
+                                exStartX = exAreaEndX;
+                                exEndX = exAreaStartX;
+                            }
+                            else
+                            {
+                                exStartX = exAreaStartX;
+                                exEndX = exAreaEndX;
+                            }
+
+                            if (exAreaStartY > exAreaEndY)
+                            {
+                                exStartY = exAreaEndY;
+                                exEndY = exAreaStartY;
+                            }
+                            else
+                            {
+                                exStartY = exAreaStartY;
+                                exEndY = exAreaEndY;
+                            }
+
+                            exWidth = Math.Abs(exEndX - exStartX);
+                            exHeight = Math.Abs(exEndY - exStartY);
+
+                            // A zero width or height is raised to 1 so that a single-point area still
+                            // shows up as a frame.
+                            if (exWidth == 0)
+                            {
+                                exWidth = 1;
+                            }
+
+                            if (exHeight == 0)
+                            {
+                                exHeight = 1;
+                            }
                         }
 
-                        if (exHeight == 0)
+                        width = Math.Abs(endX - startX);
+                        height = Math.Abs(endY - startY);
+
+                        //もし面積が０ならせめて1pixelは何かしらの枠を表示しよう
+                        if (width == 0)
                         {
-                            exHeight = 1;
+                            width = 1;
                         }
+
+                        if (height == 0)
+                        {
+                            height = 1;
+                        }
+
+                        grr.DrawRectangle(pen, startX, startY, width, height);
+
+                        if (exclusionMenuItem.Checked)
+                        {
+                            grr.DrawRectangle(pen2, exStartX, exStartY, exWidth, exHeight);
+                        }
+                        grr.Dispose();
                     }
 
-                    width = Math.Abs(endX - startX);
-                    height = Math.Abs(endY - startY);
-
-                    //もし面積が０ならせめて1pixelは何かしらの枠を表示しよう
-                    if (width == 0)
+                    // The picture box is set on the UI thread, and the image it showed before is
+                    // released.
+                    MethodInvoker showImage = delegate
                     {
-                        width = 1;
-                    }
+                        Image shownImage = alarmImageBox.Image;
+                        alarmImageBox.Image = image;
+                        if (shownImage != null)
+                        {
+                            shownImage.Dispose();
+                        }
+                    };
+                    ControlUtilClass.SafelyOperated(this, showImage);
 
-                    if (height == 0)
-                    {
-                        height = 1;
-                    }
-
-                    grr.DrawRectangle(pen, startX, startY, width, height);
-
-                    if (exclusionMenuItem.Checked)
-                    {
-                        grr.DrawRectangle(pen2, exStartX, exStartY, exWidth, exHeight);
-                    }
+                    syncPoint = 0;
                 }
-
-                alarmImageBox.Image = image;
-
-                syncPoint = 0;
+                finally
+                {
+                    // A paint that throws still releases the guard, so later paints are not skipped.
+                    syncPoint = 0;
+                }
             }
         }
 

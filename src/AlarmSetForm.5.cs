@@ -780,7 +780,8 @@ namespace TP_L
             //alarmAreaEndYUpDown_ValueChanged()を経由させない合成エリアを重複させないための処理
             if ((exclusionMenuItem.Checked) == true)
             {
-                AreaRadioButton.Checked = true;
+                MethodInvoker AlarmSetbackGround_Area = delegate() { AreaRadioButton.Checked = true; };
+                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_Area);
             }
             //alarmAreaEndYUpDown_ValueChanged()を経由させない合成エリアを重複させないための処理
 

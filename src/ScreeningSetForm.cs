@@ -357,13 +357,20 @@ namespace TP_L
                     this.L_Cut_UpDown.Minimum = 0;
                     break;
                 case 2:
+                    // The Celsius defaults are brought to Kelvin (45 °C = 318.2 K, 25 °C = 298.2 K,
+                    // 38.0 °C = 311.2 K, 36.5 °C = 309.7 K) before the minimums are raised, as a
+                    // value pulled up to a minimum would trip a rule that writes one below it.
                     this.ScreeningValueUpDown.Maximum = 574;
-                    this.ScreeningValueUpDown.Minimum = 253;
                     this.AlarmValueUpDown.Maximum = 574;
-                    this.AlarmValueUpDown.Minimum = 253;
                     this.H_Cut_UpDown.Maximum = 323;
-                    this.H_Cut_UpDown.Minimum = 273;
                     this.L_Cut_UpDown.Maximum = 323;
+                    this.H_Cut_UpDown.Value = (decimal)318.2;
+                    this.L_Cut_UpDown.Value = (decimal)298.2;
+                    this.AlarmValueUpDown.Value = (decimal)311.2;
+                    this.ScreeningValueUpDown.Value = (decimal)309.7;
+                    this.ScreeningValueUpDown.Minimum = 253;
+                    this.AlarmValueUpDown.Minimum = 253;
+                    this.H_Cut_UpDown.Minimum = 273;
                     this.L_Cut_UpDown.Minimum = 273;
                     break;
                 default:
@@ -563,140 +570,159 @@ namespace TP_L
             //重複進入阻止
             if (Interlocked.CompareExchange(ref syncPoint, 1, 0) == 0)
             {
-                // Every exit from this block must set syncPoint back to 0. If one is missed, every
-                // later paint is skipped for good, in this form and in any other instance, because
-                // the field is static.
-                if (this.Disposing)
+                try
                 {
-                    syncPoint = 0;
-                    return;
-                }
-                MethodInvoker methodInvoker = delegate
-                {
-                    workIndex = this.sensorComboBox.SelectedIndex;
-                };
-                ControlUtilClass.SafelyOperated(this, methodInvoker);
-                if (((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp != null)
-                {
-                    // The bitmap is cloned so the rectangles go onto a private copy and the
-                    // sensor's SensorBmp stays unmarked for the next frame.
-                    bmpImage = (Bitmap)((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp.Clone();
-                }
-                else
-                {
-                    // There is no frame yet for this sensor, so the guard is released and the
-                    // previous image stays in place.
-                    syncPoint = 0;
-                    return;
-                }
-
-                if (this.alarmAreaGroupBox.Enabled)
-                {
-                    graphics = Graphics.FromImage(bmpImage);
-                    drawPen = new Pen(Color.Black);
-                    exDrawPen = new Pen(Color.Black);
-                    // Pen colours follow the drag state: black when idle, blue and sky blue while
-                    // the button is down, red and salmon after release. mouseOFFFlag is tested
-                    // last, so it wins if both flags are set.
-                    if (this.mouseONFlag)
+                    // Every exit from this block, a thrown one too, sets syncPoint back to 0. One that
+                    // missed it would skip every later paint for good, in this form and in any other
+                    // instance, because the field is static.
+                    if (this.Disposing)
                     {
-                        drawPen = new Pen(Color.Blue);
-                        exDrawPen = new Pen(Color.SkyBlue);
+                        syncPoint = 0;
+                        return;
                     }
-                    if (this.mouseOFFFlag)
+                    MethodInvoker methodInvoker = delegate
                     {
-                        drawPen = new Pen(Color.Red);
-                        exDrawPen = new Pen(Color.Salmon);
-                    }
-
-                    // A drag can run in any direction, so start and end are ordered to give
-                    // DrawRectangle a top-left corner and a non-negative size. Coordinates are
-                    // sensor cells drawn on the sensor-sized bitmap, which the picture box
-                    // stretches.
-                    if (this.alarmAreaStartX > this.alarmAreaEndX)
+                        workIndex = this.sensorComboBox.SelectedIndex;
+                    };
+                    ControlUtilClass.SafelyOperated(this, methodInvoker);
+                    if (((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp != null)
                     {
-                        sx = this.alarmAreaEndX;
-                        ex = this.alarmAreaStartX;
+                        // The bitmap is cloned so the rectangles go onto a private copy and the
+                        // sensor's SensorBmp stays unmarked for the next frame.
+                        bmpImage = (Bitmap)((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp.Clone();
                     }
                     else
                     {
-                        sx = this.alarmAreaStartX;
-                        ex = this.alarmAreaEndX;
-
+                        // There is no frame yet for this sensor, so the guard is released and the
+                        // previous image stays in place.
+                        syncPoint = 0;
+                        return;
                     }
 
-                    if (this.alarmAreaStartY > this.alarmAreaEndY)
+                    if (this.alarmAreaGroupBox.Enabled)
                     {
-                        sy = this.alarmAreaEndY;
-                        ey = this.alarmAreaStartY;
-                    }
-                    else
-                    {
-                        sy = this.alarmAreaStartY;
-                        ey = this.alarmAreaEndY;
-                    }
-
-                    if (this.exclusionMenuItem.Checked)
-                    {
-                        if (this.exAreaStartX > this.exAreaEndX)
+                        graphics = Graphics.FromImage(bmpImage);
+                        drawPen = Pens.Black;
+                        exDrawPen = Pens.Black;
+                        // Pen colours follow the drag state: black when idle, blue and sky blue while
+                        // the button is down, red and salmon after release. mouseOFFFlag is tested
+                        // last, so it wins if both flags are set.
+                        if (this.mouseONFlag)
                         {
-                            exSx = this.exAreaEndX;
-                            exEx = this.exAreaStartX;
+                            drawPen = Pens.Blue;
+                            exDrawPen = Pens.SkyBlue;
+                        }
+                        if (this.mouseOFFFlag)
+                        {
+                            drawPen = Pens.Red;
+                            exDrawPen = Pens.Salmon;
+                        }
+
+                        // A drag can run in any direction, so start and end are ordered to give
+                        // DrawRectangle a top-left corner and a non-negative size. Coordinates are
+                        // sensor cells drawn on the sensor-sized bitmap, which the picture box
+                        // stretches.
+                        if (this.alarmAreaStartX > this.alarmAreaEndX)
+                        {
+                            sx = this.alarmAreaEndX;
+                            ex = this.alarmAreaStartX;
                         }
                         else
                         {
-                            exSx = this.exAreaStartX;
-                            exEx = this.exAreaEndX;
+                            sx = this.alarmAreaStartX;
+                            ex = this.alarmAreaEndX;
+
                         }
 
-                        if (this.exAreaStartY > this.exAreaEndY)
+                        if (this.alarmAreaStartY > this.alarmAreaEndY)
                         {
-                            exSy = this.exAreaEndY;
-                            exEy = this.exAreaStartY;
+                            sy = this.alarmAreaEndY;
+                            ey = this.alarmAreaStartY;
                         }
                         else
                         {
-                            exSy = this.exAreaStartY;
-                            exEy = this.exAreaEndY;
+                            sy = this.alarmAreaStartY;
+                            ey = this.alarmAreaEndY;
                         }
-                        exWidthF = Math.Abs(exEx - exSx);
-                        exHeightF = Math.Abs(exEy - exSy);
-                        // A zero span becomes 1 so a click without a drag still shows an outline.
-                        // For example, start and end both at column 10 give x 10 and width 1.
-                        if (exWidthF == 0.0)
+
+                        if (this.exclusionMenuItem.Checked)
                         {
-                            exWidthF = 1.0F;
+                            if (this.exAreaStartX > this.exAreaEndX)
+                            {
+                                exSx = this.exAreaEndX;
+                                exEx = this.exAreaStartX;
+                            }
+                            else
+                            {
+                                exSx = this.exAreaStartX;
+                                exEx = this.exAreaEndX;
+                            }
+
+                            if (this.exAreaStartY > this.exAreaEndY)
+                            {
+                                exSy = this.exAreaEndY;
+                                exEy = this.exAreaStartY;
+                            }
+                            else
+                            {
+                                exSy = this.exAreaStartY;
+                                exEy = this.exAreaEndY;
+                            }
+                            exWidthF = Math.Abs(exEx - exSx);
+                            exHeightF = Math.Abs(exEy - exSy);
+                            // A zero span becomes 1 so a click without a drag still shows an outline.
+                            // For example, start and end both at column 10 give x 10 and width 1.
+                            if (exWidthF == 0.0)
+                            {
+                                exWidthF = 1.0F;
+                            }
+                            if (exHeightF == 0.0)
+                            {
+                                exHeightF = 1.0F;
+                            }
+
                         }
-                        if (exHeightF == 0.0)
+
+                        areaWidthF = Math.Abs(ex - sx);
+                        areaHeightF = Math.Abs(ey - sy);
+                        if (areaWidthF == 0.0)
                         {
-                            exHeightF = 1.0F;
+                            areaWidthF = 1.0F;
+                        }
+                        if (areaHeightF == 0.0)
+                        {
+                            areaHeightF = 1.0F;
                         }
 
+                        graphics.DrawRectangle(drawPen, sx, sy, areaWidthF, areaHeightF);
+
+                        if (this.exclusionMenuItem.Checked)
+                        {
+                            graphics.DrawRectangle(exDrawPen, exSx, exSy, exWidthF, exHeightF);
+                        }
+                        graphics.Dispose();
+
                     }
 
-                    areaWidthF = Math.Abs(ex - sx);
-                    areaHeightF = Math.Abs(ey - sy);
-                    if (areaWidthF == 0.0)
+                    // The picture box is set on the UI thread, and the image it showed before is
+                    // released.
+                    MethodInvoker showImage = delegate
                     {
-                        areaWidthF = 1.0F;
-                    }
-                    if (areaHeightF == 0.0)
-                    {
-                        areaHeightF = 1.0F;
-                    }
+                        Image shownImage = this.alarmImageBox.Image;
+                        this.alarmImageBox.Image = bmpImage;
+                        if (shownImage != null)
+                        {
+                            shownImage.Dispose();
+                        }
+                    };
+                    ControlUtilClass.SafelyOperated(this, showImage);
 
-                    graphics.DrawRectangle(drawPen, sx, sy, areaWidthF, areaHeightF);
-
-                    if (this.exclusionMenuItem.Checked)
-                    {
-                        graphics.DrawRectangle(exDrawPen, exSx, exSy, exWidthF, exHeightF);
-                    }
-
+                    syncPoint = 0;
                 }
-
-                this.alarmImageBox.Image = bmpImage;
-
-                syncPoint = 0;
+                finally
+                {
+                    syncPoint = 0;
+                }
             }
         }
 
@@ -1033,8 +1059,8 @@ namespace TP_L
                         break;
                     case 3:
                         this.AlgorithmComboBox.SelectedIndex = 2;
-                        if (sc_parameter.b_scMedian > 10) { sc_parameter.b_scMedian = 10; }
-                        if (sc_parameter.b_scMedian < 3) { sc_parameter.b_scMedian = 3; }
+                        if (sc_parameter.b_scMoveAverage > 10) { sc_parameter.b_scMoveAverage = 10; }
+                        if (sc_parameter.b_scMoveAverage < 3) { sc_parameter.b_scMoveAverage = 3; }
                         this.Ave_FrequencyUpDown.Value = Convert.ToDecimal(sc_parameter.b_scMoveAverage);
                         break;
                     default:
@@ -2142,7 +2168,8 @@ namespace TP_L
         /// Sends the pending LAN command with lanSetSendMethod(sendIndex), then polls
         /// command.ReceiveFlag[commandNo] every 150 ms. One attempt gives up after 12 checks and 11
         /// sleeps, about 1.65 s. There are at most 6 attempts (retryCount 0 to 5), so a device that
-        /// never answers fails after about 10 s. It returns true as soon as the flag is seen.
+        /// never answers fails after about 10 s, and only then are the controls given back, as the
+        /// worker is busy until it returns. It returns true as soon as the flag is seen.
         /// </summary>
         private bool commandWait(byte commandNo, string finishStr, int inProgressBarValue, int sendIndex)
         {
@@ -2179,7 +2206,6 @@ namespace TP_L
                         methodInvoker = delegate
                         {
                             this.alarmMessageTextBox.Text = "TimeOut Error!";
-                            setButtunBool(true);
                         };
                         ControlUtilClass.SafelyOperated(this, methodInvoker);
                         sendEndFlag = false;
@@ -2330,7 +2356,6 @@ namespace TP_L
                         methodInvoker = delegate
                         {
                             this.alarmMessageTextBox.Text = "TimeOut Error!";
-                            setButtunBool(true);
                         };
                         ControlUtilClass.SafelyOperated(this, methodInvoker);
                         sendEndFlag = false;

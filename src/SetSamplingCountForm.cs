@@ -42,7 +42,11 @@ namespace TP_L
         private void countSetButton_Click(object sender, EventArgs e)
         {
             byte setCount = 0;
-            // This needs a selected sensor. Load selects index 0 only when the list is not empty.
+            // Load selects index 0 only when the list is not empty; with no sensor nothing is sent.
+            if (sensorComboBox.SelectedIndex < 0)
+            {
+                return;
+            }
             byte sensorNo = (byte)((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorNo;
             // 1 is used by apply and 0 by check, which reads the current value back.
             byte rwKind = 1;
@@ -151,6 +155,10 @@ namespace TP_L
         private void checkButton_Click(object sender, EventArgs e)
         {
             byte setCount = 0;
+            if (sensorComboBox.SelectedIndex < 0)
+            {
+                return;
+            }
             byte sensorNo = (byte)((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorNo;
             byte rwKind = 0;
             // The read request still carries the count currently shown.

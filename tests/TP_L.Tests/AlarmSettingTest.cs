@@ -244,6 +244,38 @@ namespace TP_L.Tests
             standIn.Stop();
         }
 
+        /// <summary>
+        /// A status code the lamp switch does not list lights the lamps by its 4 and 8 bits: 10 (8 and
+        /// 2) lights lamp 2 alone.
+        /// </summary>
+        [Fact]
+        public void UnlistedStatusLightsTheLampsOfItsBits()
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                SensorListClass sensors = (SensorListClass)typeof(MainForm).GetField("sensorList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
+                {
+                    Func<string, Color> lamp = name =>
+                    {
+                        Image image = UiHelper.Find<PictureBox>(dialog, name).Image;
+                        return image == null ? Color.Empty : ((Bitmap)image).GetPixel(0, 0);
+                    };
+                    Color off = ((Bitmap)dialog.AlarmImageList.Images[0]).GetPixel(0, 0);
+                    Color lit = ((Bitmap)dialog.AlarmImageList.Images[4]).GetPixel(0, 0);
+                    Assert.True(UiHelper.WaitFor(() => lamp("lamp1Box") == off));
+                    ((SensorDataClass)sensors[0]).AlarmStatus = 10;
+                    Assert.True(UiHelper.WaitFor(() => lamp("lamp2Box") == lit));
+                    Assert.Equal(off, lamp("lamp1Box"));
+                });
+                main.Close();
+            });
+            standIn.Stop();
+        }
+
         /// <summary>Presses the dialog's button and waits until the reply gives the controls back with "OK".</summary>
         private static void Press(AlarmSetForm dialog, string buttonName)
         {

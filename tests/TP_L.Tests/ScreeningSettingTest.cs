@@ -14,6 +14,9 @@ namespace TP_L.Tests
         // Reference, alarm, upper and lower cut, algorithm, count, frame output, table saving (1 on),
         // output pattern, image saving, area start X, Y, end X, Y.
         private static readonly decimal[] LowSettings = { 35.0m, 36.0m, 44.0m, 22.0m, 1, 7, 3, 0, 0, 1, 5, 6, 20, 30 };
+        /// <summary>The stand-in of the running WithMainWindow.</summary>
+        private static SensorStandIn standIn;
+
         private static readonly decimal[] HighSettings = { 44.0m, 46.0m, 48.0m, 24.0m, 2, 6, 2, 1, 1, 0, 10, 12, 40, 44 };
 
         [Fact]
@@ -109,7 +112,7 @@ namespace TP_L.Tests
         {
             WithMainWindow(1, 0, main =>
             {
-                CommandClass.Instance.dataReflesh(ScreeningReport((byte)average, (byte)median, (byte)frameOut));
+                CommandClass.Instance.dataReflesh(ScreeningReport(1, (byte)average, (byte)median, (byte)frameOut));
                 CommandClass.Instance.ReceiveFlag[0xAE] = false;
                 Screening(main, dialog =>
                 {
@@ -118,6 +121,41 @@ namespace TP_L.Tests
                     combo.SelectedIndex = algorithm;
                     NumericUpDown count = UiHelper.Find<NumericUpDown>(dialog, "Ave_FrequencyUpDown");
                     Assert.Equal(new decimal[] { minimum, 10, shown }, new[] { count.Minimum, count.Maximum, count.Value });
+                });
+            }, new List<string>());
+        }
+
+        /// <summary>
+        /// In Kelvin the dialog opens with the defaults in Kelvin.
+        /// </summary>
+        [Fact]
+        public void KelvinOpensWithTheDefaultsInKelvin()
+        {
+            WithMainWindow(1, 2, main => Screening(main, dialog =>
+                Assert.Equal(new[] { 309.7m, 311.2m, 318.2m, 298.2m }, Shown(dialog).Take(4).ToArray())), new List<string>());
+        }
+
+        /// <summary>
+        /// A read the sensor does not answer keeps the controls until a report comes in; a late
+        /// moving median report with an averaging count above 10 shows 10.
+        /// </summary>
+        [Fact]
+        public void UnansweredReadKeepsTheControlsUntilALateReport()
+        {
+            WithMainWindow(1, 0, main =>
+            {
+                Screening(main, dialog =>
+                {
+                    standIn.Stop();
+                    UiHelper.Find<Button>(dialog, "alarmReadButton").PerformClick();
+                    Assert.True(UiHelper.WaitFor(() => Text(dialog).StartsWith("Retry")));
+                    Assert.False(UiHelper.Find<Button>(dialog, "alarmSetButton").Enabled);
+
+                    CommandClass.Instance.dataReflesh(ScreeningReport(3, 12, 7, 1));
+                    Assert.True(UiHelper.WaitFor(() => Text(dialog) == "Read OK!"), Text(dialog));
+                    Assert.Equal(new decimal[] { 2, 10 }, new[] { UiHelper.Find<ComboBox>(dialog, "AlgorithmComboBox").SelectedIndex,
+                        UiHelper.Find<NumericUpDown>(dialog, "Ave_FrequencyUpDown").Value });
+                    Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmSetButton").Enabled));
                 });
             }, new List<string>());
         }
@@ -132,7 +170,7 @@ namespace TP_L.Tests
             int savedSoftUnit = Properties.Settings.Default.softUnit;
             Properties.Settings.Default.tpuFlag = tpuFlag;
             Properties.Settings.Default.softUnit = softUnit;
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn = new SensorStandIn(UiHelper.FreePort());
             standIn.Start();
             try
             {
@@ -172,8 +210,8 @@ namespace TP_L.Tests
             UiHelper.UseDialog(main, StringClass.MAINMENUITEM_SCSETTING, action);
         }
 
-        /// <summary>A screening report (reply 0xAE) of sensor 0: on, with these counts.</summary>
-        private static byte[] ScreeningReport(byte average, byte median, byte frameOut)
+        /// <summary>A screening report (reply 0xAE) of sensor 0: on, with this algorithm and these counts, temperatures 0.</summary>
+        private static byte[] ScreeningReport(byte algorithm, byte average, byte median, byte frameOut)
         {
             byte[] reply = new byte[32];
             reply[0] = 0x7F;
@@ -183,8 +221,12 @@ namespace TP_L.Tests
             reply[10] = 1;
             reply[11] = average;
             reply[16] = median;
-            reply[17] = 1;
+            reply[17] = algorithm;
             reply[18] = frameOut;
+            for (int i = 22; i < 26; i++)
+            {
+                reply[i] = 1;   // the area, cell 1 (from 1) each
+            }
             reply[30] = 0x80;
             for (int i = 0; i < 31; i++)
             {
