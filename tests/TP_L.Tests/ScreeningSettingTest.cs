@@ -14,10 +14,10 @@ namespace TP_L.Tests
         // Reference, alarm, upper and lower cut, algorithm, count, frame output, table saving (1 on),
         // output pattern, image saving, area start X, Y, end X, Y.
         private static readonly decimal[] LowSettings = { 35.0m, 36.0m, 44.0m, 22.0m, 1, 7, 3, 0, 0, 1, 5, 6, 20, 30 };
+        private static readonly decimal[] HighSettings = { 44.0m, 46.0m, 48.0m, 24.0m, 2, 6, 2, 1, 1, 0, 10, 12, 40, 44 };
+
         /// <summary>The stand-in of the running WithMainWindow.</summary>
         private static SensorStandIn standIn;
-
-        private static readonly decimal[] HighSettings = { 44.0m, 46.0m, 48.0m, 24.0m, 2, 6, 2, 1, 1, 0, 10, 12, 40, 44 };
 
         [Fact]
         public void SettingsWrittenToTwoSensorsReadBackAsWrittenAndConfirmationsFollowTheReport()
