@@ -820,7 +820,6 @@ namespace TP_L
                 {
                     if (this.Disposing)
                     {
-                        syncPoint = 0;
                         return;
                     }
 
@@ -841,7 +840,6 @@ namespace TP_L
                     }
                     else
                     {
-                        syncPoint = 0;
                         return;
                     }
 
@@ -955,18 +953,7 @@ namespace TP_L
 
                     // The picture box is set on the UI thread, and the image it showed before is
                     // released.
-                    MethodInvoker showImage = delegate
-                    {
-                        Image shownImage = alarmImageBox.Image;
-                        alarmImageBox.Image = image;
-                        if (shownImage != null)
-                        {
-                            shownImage.Dispose();
-                        }
-                    };
-                    ControlUtilClass.SafelyOperated(this, showImage);
-
-                    syncPoint = 0;
+                    ControlUtilClass.ShowImage(alarmImageBox, image);
                 }
                 finally
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TP_L
@@ -30,6 +31,23 @@ namespace TP_L
             {
                 // 閉じる途中でハンドルがなくなった
             }
+        }
+
+        /// <summary>
+        /// ピクチャボックスの画像を UI スレッドで差し替え、それまでの画像を破棄する。
+        /// </summary>
+        public static void ShowImage(PictureBox inBox, Image inImage)
+        {
+            MethodInvoker showImage = delegate
+            {
+                Image shownImage = inBox.Image;
+                inBox.Image = inImage;
+                if (shownImage != null)
+                {
+                    shownImage.Dispose();
+                }
+            };
+            SafelyOperated(inBox, showImage);
         }
     }
 }

@@ -572,12 +572,11 @@ namespace TP_L
             {
                 try
                 {
-                    // Every exit from this block, a thrown one too, sets syncPoint back to 0. One that
-                    // missed it would skip every later paint for good, in this form and in any other
+                    // The finally below sets syncPoint back to 0 on every exit, a thrown one too. A
+                    // missed one would skip every later paint for good, in this form and in any other
                     // instance, because the field is static.
                     if (this.Disposing)
                     {
-                        syncPoint = 0;
                         return;
                     }
                     MethodInvoker methodInvoker = delegate
@@ -595,7 +594,6 @@ namespace TP_L
                     {
                         // There is no frame yet for this sensor, so the guard is released and the
                         // previous image stays in place.
-                        syncPoint = 0;
                         return;
                     }
 
@@ -706,18 +704,7 @@ namespace TP_L
 
                     // The picture box is set on the UI thread, and the image it showed before is
                     // released.
-                    MethodInvoker showImage = delegate
-                    {
-                        Image shownImage = this.alarmImageBox.Image;
-                        this.alarmImageBox.Image = bmpImage;
-                        if (shownImage != null)
-                        {
-                            shownImage.Dispose();
-                        }
-                    };
-                    ControlUtilClass.SafelyOperated(this, showImage);
-
-                    syncPoint = 0;
+                    ControlUtilClass.ShowImage(this.alarmImageBox, bmpImage);
                 }
                 finally
                 {
