@@ -14,11 +14,8 @@ namespace TP_L.Tests
         [Fact]
         public void SetThenReadShowsWhatWasWritten()
         {
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
-            standIn.Start();
-            UiHelper.RunUi(() =>
+            WithMainWindow(main =>
             {
-                MainForm main = UiHelper.OpenMain(standIn.Port);
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
                 {
                     UiHelper.Find<ComboBox>(dialog, "sensorComboBox").SelectedIndex = 1;
@@ -39,9 +36,7 @@ namespace TP_L.Tests
                     Assert.Equal(1, UiHelper.Find<ComboBox>(dialog, "alarmImageSaveBox").SelectedIndex);
                     Assert.Equal(new[] { 10, 15, 30, 30 }, Area(dialog));
                 });
-                main.Close();
             });
-            standIn.Stop();
         }
 
         /// <summary>
@@ -51,11 +46,8 @@ namespace TP_L.Tests
         [Fact]
         public void ChangeRateSetThenReadShowsWhatWasWritten()
         {
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
-            standIn.Start();
-            UiHelper.RunUi(() =>
+            WithMainWindow(main =>
             {
-                MainForm main = UiHelper.OpenMain(standIn.Port);
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
                 {
                     UiHelper.Find<ComboBox>(dialog, "sensorComboBox").SelectedIndex = 1;
@@ -80,9 +72,7 @@ namespace TP_L.Tests
                     Assert.Equal(20, UiHelper.Find<NumericUpDown>(dialog, "nUD_ChangeRateAlarm_FrametimeVal1").Value);
                     Assert.Equal(1, UiHelper.Find<ComboBox>(dialog, "AnalogOutPutsettingCombobox").SelectedIndex);
                 });
-                main.Close();
             });
-            standIn.Stop();
         }
 
         /// <summary>
@@ -141,11 +131,8 @@ namespace TP_L.Tests
         [InlineData(3, 17, 16, 37, 31)]
         public void AreaIsMirroredByRotNo(int rotNo, int startX, int startY, int endX, int endY)
         {
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
-            standIn.Start();
-            UiHelper.RunUi(() =>
+            WithMainWindow(main =>
             {
-                MainForm main = UiHelper.OpenMain(standIn.Port);
                 Rotate(main, rotNo);
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
                 {
@@ -165,9 +152,7 @@ namespace TP_L.Tests
                     Press(dialog, "alarmReadButton");
                     Assert.Equal(new[] { 10, 15, 30, 30 }, Area(dialog));
                 });
-                main.Close();
             });
-            standIn.Stop();
         }
 
         /// <summary>
@@ -202,11 +187,8 @@ namespace TP_L.Tests
         [Fact]
         public void AlarmImageIsShownThenDeleted()
         {
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
-            standIn.Start();
-            UiHelper.RunUi(() =>
+            WithMainWindow(main =>
             {
-                MainForm main = UiHelper.OpenMain(standIn.Port);
                 Rotate(main, 1);
                 main.Controls.OfType<Button>().Single().PerformClick();
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
@@ -239,9 +221,7 @@ namespace TP_L.Tests
                     Assert.True(UiHelper.WaitFor(() => UiHelper.Find<Button>(dialog, "alarmReadButton").Enabled));
                     Assert.Equal(new[] { 5, 5, 42, 40 }, Area(dialog));
                 });
-                main.Close();
             });
-            standIn.Stop();
         }
 
         /// <summary>
@@ -251,11 +231,8 @@ namespace TP_L.Tests
         [Fact]
         public void UnlistedStatusLightsTheLampsOfItsBits()
         {
-            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
-            standIn.Start();
-            UiHelper.RunUi(() =>
+            WithMainWindow(main =>
             {
-                MainForm main = UiHelper.OpenMain(standIn.Port);
                 SensorListClass sensors = (SensorListClass)typeof(MainForm).GetField("sensorList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
                 UiHelper.UseDialog<AlarmSetForm>(main, StringClass.SENSORALARMSETMENU, dialog =>
                 {
@@ -271,9 +248,7 @@ namespace TP_L.Tests
                     Assert.True(UiHelper.WaitFor(() => lamp("lamp2Box") == lit));
                     Assert.Equal(off, lamp("lamp1Box"));
                 });
-                main.Close();
             });
-            standIn.Stop();
         }
 
         /// <summary>Presses the dialog's button and waits until the reply gives the controls back with "OK".</summary>
@@ -306,6 +281,20 @@ namespace TP_L.Tests
             Assert.True(UiHelper.WaitFor(() => text != null));
             timer.Dispose();
             return text;
+        }
+
+        /// <summary>Runs body with a main window on a started stand-in, and closes both after it.</summary>
+        private static void WithMainWindow(Action<MainForm> body)
+        {
+            SensorStandIn standIn = new SensorStandIn(UiHelper.FreePort());
+            standIn.Start();
+            UiHelper.RunUi(() =>
+            {
+                MainForm main = UiHelper.OpenMain(standIn.Port);
+                body(main);
+                main.Close();
+            });
+            standIn.Stop();
         }
 
         /// <summary>Opens a main window with this softUnit (it hands it to the sensors and the texts) and uses the alarm dialog.</summary>
