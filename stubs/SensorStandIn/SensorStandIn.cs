@@ -1,7 +1,7 @@
 // SensorStandIn: a stand-in for the thermal array sensor box, for running and testing TP_L
 // without hardware. It is NOT the real firmware and knows nothing the program does not already
 // show: it plays one box on 127.0.0.1 at a given UDP port, answers any sensor number by the wire
-// rules of DESIGN.md ("The wire"), keeps what is written per sensor and command, streams a
+// rules that CommandClass sends and reads, keeps what is written per sensor and command, streams a
 // synthetic image (a warm spot moving over a cooler field) while enabled, sets the alarm status
 // bits from the stored alarm settings, and keeps an alarm image when alarm 1 (or 2) turns on.
 //
