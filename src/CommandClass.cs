@@ -687,7 +687,7 @@ namespace TP_L
 			else
 			{
 				receiveMessage = "";
-				if (receiveBytes[4] != 100)
+				if (receiveBytes[4] != (byte)commandCode.frameDataReponseCommandR)
 				{
 					receiveMessage += "*******************************************************************ByteData*******************************************************************\r\n";
 					receiveMessage += "+0\t+1\t+2\t+3\t+4\t+5\t+6\t+7\t+8\t+9\t+A\t+B\t+C\t+D\t+E\t+F";
@@ -714,132 +714,132 @@ namespace TP_L
 
 		public void receiveComannd()
 		{
-			bool flag = true;
+			bool accepted = true;
 			if (!codeCheck().Equals("check OK"))
 			{
 				return;
 			}
 			switch (receiveBytes[4])
 			{
-			case 16:
+			case (byte)commandCode.setGetConfigurationModeCommandR:
 				setGetConfigurationModeCommandReceive();
 				break;
-			case 18:
+			case (byte)commandCode.setGetSerialInformationCommandR:
 				setGetSerialInformationCommandReceive();
 				break;
-			case 176:
+			case (byte)commandCode.setGetMACAddressCommandR:
 				setGetMACAddressCommandReceive();
 				break;
-			case 192:
+			case (byte)commandCode.setGetIPAddressCommandR:
 				setGetIPAddressCommandReceive();
 				break;
-			case 208:
+			case (byte)commandCode.setGetSUBNETMASKCommandR:
 				setGetSUBNETMASKCommandReceive();
 				break;
-			case 224:
+			case (byte)commandCode.setGetGatewayAddressCommandR:
 				setGetGatewayAddressCommandReceive();
 				break;
-			case 160:
+			case (byte)commandCode.setGetCAMERAInformationCommandR:
 				setGetCAMERAInformationCommandReceive();
 				break;
-			case 128:
+			case (byte)commandCode.setGetParameterCommandR:
 				setGetParameterCommandReceive();
 				break;
-			case 240:
+			case (byte)commandCode.setGetALARMInformationCommandR:
 				setGetALARMInformationCommandReceive();
 				break;
-			case 32:
+			case (byte)commandCode.setDefectTableCommandR:
 				setDefectTableCommandReceive();
 				break;
-			case 48:
+			case (byte)commandCode.getDefectTableCommandR:
 				getDefectTableCommandReceive();
 				break;
-			case 118:
+			case (byte)commandCode.writeTableEnableR:
 				writeTableEnableReceive();
 				break;
-			case 64:
-				flag = setTableCommandReceive();
+			case (byte)commandCode.setTableCommandR:
+				accepted = setTableCommandReceive();
 				break;
-			case 80:
+			case (byte)commandCode.getTableCommandR:
 				getTableCommandReceive();
 				break;
-			case 97:
+			case (byte)commandCode.dataOutputCommand:
 				dataOutputCommandReceive();
 				break;
-			case 112:
+			case (byte)commandCode.captureCommandR:
 				captureCommandReceive();
 				break;
-			case 96:
+			case (byte)commandCode.captureVDataOutputCommand:
 				captureVDataOutputCommandReceive();
 				break;
-			case 164:
+			case (byte)commandCode.setGetPORTAddressCommandR:
 				setGetPORTAddressCommandReceive();
 				break;
-			case 234:
+			case (byte)commandCode.setGetDestinationIPAddressCommandR:
 				setGetDestinationIPAddressCommandReceive();
 				break;
-			case 138:
+			case (byte)commandCode.dataRequestEnableDisableCommandR:
 				dataRequestEnableDisableCommandReceive();
 				break;
-			case 30:
+			case (byte)commandCode.getSensorStatusCommandR:
 				getSensorStatusCommandReceive();
 				break;
-			case 254:
+			case (byte)commandCode.testPacketCommandR:
 				testPacketCommandReceive();
 				break;
-			case 0:
+			case (byte)commandCode.getFairmwareRevisionR:
 				getFairmwareRevisionReceive();
 				break;
-			case 14:
+			case (byte)commandCode.testModeEntryCommandR:
 				testModeEntryCommandReceive();
 				break;
-			case 12:
+			case (byte)commandCode.eepromMemoryTestCommandR:
 				eepromMemoryTestCommandReceive();
 				break;
-			case 10:
+			case (byte)commandCode.registerWriteReadCommandR:
 				registerWriteReadCommandReceive();
 				break;
-			case 8:
+			case (byte)commandCode.eepromWriteReadCommandR:
 				eepromWriteReadCommandReceive();
 				break;
-			case 6:
+			case (byte)commandCode.alarmResetCommandR:
 				alarmResetCommandReceive();
 				break;
-			case 100:
+			case (byte)commandCode.frameDataReponseCommandR:
 				frameDataResponseCommandReceive();
 				break;
-			case 150:
+			case (byte)commandCode.setGetExyDataCommandR:
 				setGetExyDataCommandReceive();
 				break;
-			case 158:
+			case (byte)commandCode.setGetRefrectOffsetCommandR:
 				setGetRefrectOffsetCommandReceive();
 				break;
-			case 23:
+			case (byte)commandCode.setGetDataRequestControlCommandR:
 				setGetDataRequestControlCommandReceive();
 				break;
-			case 144:
+			case (byte)commandCode.setGetMeasureTemeratureOffsetCommandR:
 				setGetMeasureTemperatureOffsetCommandReceive();
 				break;
-			case 246:
+			case (byte)commandCode.setGetAlarmExtensionCommandR:
 				setGetAlarmExtensionCommandReceive();
 				break;
-			case 2:
+			case (byte)commandCode.setGetAlarmSamplingCountCommandR:
 				setGetAlarmSamplingCountCommandReceive();
 				break;
-			case 104:
+			case (byte)commandCode.setGetSelfResetParameterCommandR:
 				setGetSelfResetParameterCommandReceive();
 				break;
-			case 106:
+			case (byte)commandCode.WDTResetCancelCommandR:
 				WDTResetCancelCommandReceive();
 				break;
-			case 174:
+			case (byte)commandCode.setGetScreeningParameterCommandR:
 				setGetScreeningParameterCommandReceive();
 				break;
-			case 242:
+			case (byte)commandCode.setGetALARMInformationCommandR2:
 				setGetALARMInformationCommandReceive2();
 				break;
 			}
-			if (flag)
+			if (accepted)
 			{
 				receiveFlag[receiveBytes[4]] = true;
 			}
