@@ -874,12 +874,12 @@ namespace TP_L
 			{
 				return "stopBit is not 0x80";
 			}
-			int num = receiveBytes[0];
+			int parity = receiveBytes[0];
 			for (int i = 1; i < 4 + intByte.UInt16Data + 1; i++)
 			{
-				num ^= receiveBytes[i];
+				parity ^= receiveBytes[i];
 			}
-			if (receiveBytes[4 + intByte.UInt16Data + 1] != num)
+			if (receiveBytes[4 + intByte.UInt16Data + 1] != parity)
 			{
 				return "parity error";
 			}
@@ -1263,83 +1263,83 @@ namespace TP_L
 		private void getDefectTableCommandReceive()
 		{
 			IntByte intByte = default(IntByte);
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			byte b = 0;
-			byte b2 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			int num6 = 0;
-			int num7 = 0;
-			int num8 = 0;
-			int num9 = 0;
-			int num10 = 0;
-			b2 = receiveBytes[5];
-			b = receiveBytes[6];
+			int blackDefectTotal = 0;
+			int primaryDefectTotal = 0;
+			int secondaryDefectTotal = 0;
+			byte sensorNo = 0;
+			byte defectCode = 0;
+			int defectTotalCount = 0;
+			int defectNo = 0;
+			int defectCount = 0;
+			int defectX = 0;
+			int defectY = 0;
+			int proxyX = 0;
+			int proxyY = 0;
+			defectCode = receiveBytes[5];
+			sensorNo = receiveBytes[6];
 			intByte.HByte = receiveBytes[10];
 			intByte.LByte = receiveBytes[11];
-			num = intByte.Int16Data;
+			blackDefectTotal = intByte.Int16Data;
 			intByte.HByte = receiveBytes[12];
 			intByte.LByte = receiveBytes[13];
-			num2 = intByte.Int16Data;
+			primaryDefectTotal = intByte.Int16Data;
 			intByte.HByte = receiveBytes[14];
 			intByte.LByte = receiveBytes[15];
-			num3 = intByte.Int16Data;
+			secondaryDefectTotal = intByte.Int16Data;
 			intByte.HByte = receiveBytes[16];
 			intByte.LByte = receiveBytes[17];
-			num5 = intByte.Int16Data;
+			defectNo = intByte.Int16Data;
 			intByte.HByte = receiveBytes[18];
 			intByte.LByte = receiveBytes[19];
-			num6 = intByte.Int16Data;
+			defectCount = intByte.Int16Data;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "getDefectTableCommand Receive\r\n";
-			receiveMessage = receiveMessage + "BlackDefect Total:" + num + "\r\n";
-			receiveMessage = receiveMessage + "PrimaryDefect Total:" + num2 + "\r\n";
-			receiveMessage = receiveMessage + "SecondaryDefect Total:" + num3 + "\r\n";
-			receiveMessage = receiveMessage + "DefectNo:" + num5 + "\r\n";
-			receiveMessage = receiveMessage + "DefectCount:" + num6 + "\r\n";
+			receiveMessage = receiveMessage + "BlackDefect Total:" + blackDefectTotal + "\r\n";
+			receiveMessage = receiveMessage + "PrimaryDefect Total:" + primaryDefectTotal + "\r\n";
+			receiveMessage = receiveMessage + "SecondaryDefect Total:" + secondaryDefectTotal + "\r\n";
+			receiveMessage = receiveMessage + "DefectNo:" + defectNo + "\r\n";
+			receiveMessage = receiveMessage + "DefectCount:" + defectCount + "\r\n";
 			switch (receiveBytes[5])
 			{
 			case 170:
-				num4 = num;
+				defectTotalCount = blackDefectTotal;
 				break;
 			case 187:
-				num4 = num2;
+				defectTotalCount = primaryDefectTotal;
 				break;
 			case 204:
-				num4 = num3;
+				defectTotalCount = secondaryDefectTotal;
 				break;
 			}
-			if (num4 <= 0)
+			if (defectTotalCount <= 0)
 			{
 				return;
 			}
-			if (num5 <= 0)
+			if (defectNo <= 0)
 			{
 				defectDataList.Clear();
 			}
-			if (20 + 4 * num6 > receiveBytes.Length)
+			if (20 + 4 * defectCount > receiveBytes.Length)
 			{
 				ReceiveEventArgs e0 = new ReceiveEventArgs(receiveMessage);
 				OnReceiveCommandEvent(this, e0);
 				return;
 			}
-			for (int i = 0; i < num6; i++)
+			for (int i = 0; i < defectCount; i++)
 			{
-				num7 = receiveBytes[4 * i + 20];
-				num8 = receiveBytes[4 * i + 20 + 1];
-				num9 = receiveBytes[4 * i + 20 + 2];
-				num10 = receiveBytes[4 * i + 20 + 3];
-				defectDataList.Add(new DefectTableClass(num7, num8, num9, num10));
+				defectX = receiveBytes[4 * i + 20];
+				defectY = receiveBytes[4 * i + 20 + 1];
+				proxyX = receiveBytes[4 * i + 20 + 2];
+				proxyY = receiveBytes[4 * i + 20 + 3];
+				defectDataList.Add(new DefectTableClass(defectX, defectY, proxyX, proxyY));
 			}
-			num5 += num6;
-			num6 = num4 - num5;
-			if (0 < num6)
+			defectNo += defectCount;
+			defectCount = defectTotalCount - defectNo;
+			if (0 < defectCount)
 			{
 				ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 				OnReceiveCommandEvent(this, e);
-				getDefectTableCommand(b, b2, num4, num5, num6);
+				getDefectTableCommand(sensorNo, defectCode, defectTotalCount, defectNo, defectCount);
 				communicationInterfaceC.InIPAddress = sendIPAddress;
 				communicationInterfaceC.send(sendBytes);
 			}
@@ -1387,152 +1387,152 @@ namespace TP_L
 		private void getTableCommandReceive()
 		{
 			IntByte intByte = default(IntByte);
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
+			int tableCode = 0;
+			int tableMaxCount = 0;
+			int startIndex = 0;
+			int dataCount = 0;
 			bool rangeError = false;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "getTableCommand Receive\r\n";
-			num = receiveBytes[5];
+			tableCode = receiveBytes[5];
 			intByte.HByte = receiveBytes[10];
 			intByte.LByte = receiveBytes[11];
-			num2 = intByte.Int16Data;
+			tableMaxCount = intByte.Int16Data;
 			intByte.HByte = receiveBytes[12];
 			intByte.LByte = receiveBytes[13];
-			num3 = intByte.Int16Data;
+			startIndex = intByte.Int16Data;
 			intByte.HByte = receiveBytes[14];
 			intByte.LByte = receiveBytes[15];
-			num4 = intByte.Int16Data;
-			switch (num)
+			dataCount = intByte.Int16Data;
+			switch (tableCode)
 			{
 			case 1:
 			{
 				receiveMessage += "Alpha Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[2048];
 				}
-				if (!tableRangeValid(num3, num4, 8))
+				if (!tableRangeValid(startIndex, dataCount, 8))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int i = 0; i < num4; i++)
+				for (int i = 0; i < dataCount; i++)
 				{
-					tableData[8 * (num3 + i)] = receiveBytes[8 * i + 16];
-					tableData[8 * (num3 + i) + 1] = receiveBytes[8 * i + 16 + 1];
-					tableData[8 * (num3 + i) + 2] = receiveBytes[8 * i + 16 + 2];
-					tableData[8 * (num3 + i) + 3] = receiveBytes[8 * i + 16 + 3];
-					tableData[8 * (num3 + i) + 4] = receiveBytes[8 * i + 16 + 4];
-					tableData[8 * (num3 + i) + 5] = receiveBytes[8 * i + 16 + 5];
-					tableData[8 * (num3 + i) + 6] = receiveBytes[8 * i + 16 + 6];
-					tableData[8 * (num3 + i) + 7] = receiveBytes[8 * i + 16 + 7];
+					tableData[8 * (startIndex + i)] = receiveBytes[8 * i + 16];
+					tableData[8 * (startIndex + i) + 1] = receiveBytes[8 * i + 16 + 1];
+					tableData[8 * (startIndex + i) + 2] = receiveBytes[8 * i + 16 + 2];
+					tableData[8 * (startIndex + i) + 3] = receiveBytes[8 * i + 16 + 3];
+					tableData[8 * (startIndex + i) + 4] = receiveBytes[8 * i + 16 + 4];
+					tableData[8 * (startIndex + i) + 5] = receiveBytes[8 * i + 16 + 5];
+					tableData[8 * (startIndex + i) + 6] = receiveBytes[8 * i + 16 + 6];
+					tableData[8 * (startIndex + i) + 7] = receiveBytes[8 * i + 16 + 7];
 				}
 				break;
 			}
 			case 2:
 				receiveMessage += "Beta Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[2048];
 				}
-				if (!tableRangeValid(num3, num4, 8))
+				if (!tableRangeValid(startIndex, dataCount, 8))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int k = 0; k < num4; k++)
+				for (int k = 0; k < dataCount; k++)
 				{
-					tableData[8 * (num3 + k)] = receiveBytes[8 * k + 16];
-					tableData[8 * (num3 + k) + 1] = receiveBytes[8 * k + 16 + 1];
-					tableData[8 * (num3 + k) + 2] = receiveBytes[8 * k + 16 + 2];
-					tableData[8 * (num3 + k) + 3] = receiveBytes[8 * k + 16 + 3];
-					tableData[8 * (num3 + k) + 4] = receiveBytes[8 * k + 16 + 4];
-					tableData[8 * (num3 + k) + 5] = receiveBytes[8 * k + 16 + 5];
-					tableData[8 * (num3 + k) + 6] = receiveBytes[8 * k + 16 + 6];
-					tableData[8 * (num3 + k) + 7] = receiveBytes[8 * k + 16 + 7];
+					tableData[8 * (startIndex + k)] = receiveBytes[8 * k + 16];
+					tableData[8 * (startIndex + k) + 1] = receiveBytes[8 * k + 16 + 1];
+					tableData[8 * (startIndex + k) + 2] = receiveBytes[8 * k + 16 + 2];
+					tableData[8 * (startIndex + k) + 3] = receiveBytes[8 * k + 16 + 3];
+					tableData[8 * (startIndex + k) + 4] = receiveBytes[8 * k + 16 + 4];
+					tableData[8 * (startIndex + k) + 5] = receiveBytes[8 * k + 16 + 5];
+					tableData[8 * (startIndex + k) + 6] = receiveBytes[8 * k + 16 + 6];
+					tableData[8 * (startIndex + k) + 7] = receiveBytes[8 * k + 16 + 7];
 				}
 				break;
 			case 3:
 			{
 				receiveMessage += "Sxy Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[9600];
 				}
-				if (!tableRangeValid(num3, num4, 4))
+				if (!tableRangeValid(startIndex, dataCount, 4))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int j = 0; j < num4; j++)
+				for (int j = 0; j < dataCount; j++)
 				{
-					tableData[4 * (num3 + j)] = receiveBytes[4 * j + 16];
-					tableData[4 * (num3 + j) + 1] = receiveBytes[4 * j + 16 + 1];
-					tableData[4 * (num3 + j) + 2] = receiveBytes[4 * j + 16 + 2];
-					tableData[4 * (num3 + j) + 3] = receiveBytes[4 * j + 16 + 3];
+					tableData[4 * (startIndex + j)] = receiveBytes[4 * j + 16];
+					tableData[4 * (startIndex + j) + 1] = receiveBytes[4 * j + 16 + 1];
+					tableData[4 * (startIndex + j) + 2] = receiveBytes[4 * j + 16 + 2];
+					tableData[4 * (startIndex + j) + 3] = receiveBytes[4 * j + 16 + 3];
 				}
 				break;
 			}
 			case 4:
 			{
 				receiveMessage += "Axy Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[9600];
 				}
-				if (!tableRangeValid(num3, num4, 4))
+				if (!tableRangeValid(startIndex, dataCount, 4))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int l = 0; l < num4; l++)
+				for (int l = 0; l < dataCount; l++)
 				{
-					tableData[4 * (num3 + l)] = receiveBytes[4 * l + 16];
-					tableData[4 * (num3 + l) + 1] = receiveBytes[4 * l + 16 + 1];
-					tableData[4 * (num3 + l) + 2] = receiveBytes[4 * l + 16 + 2];
-					tableData[4 * (num3 + l) + 3] = receiveBytes[4 * l + 16 + 3];
+					tableData[4 * (startIndex + l)] = receiveBytes[4 * l + 16];
+					tableData[4 * (startIndex + l) + 1] = receiveBytes[4 * l + 16 + 1];
+					tableData[4 * (startIndex + l) + 2] = receiveBytes[4 * l + 16 + 2];
+					tableData[4 * (startIndex + l) + 3] = receiveBytes[4 * l + 16 + 3];
 				}
 				break;
 			}
 			case 5:
 			{
 				receiveMessage += "CCSxy Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[4800];
 				}
-				if (!tableRangeValid(num3, num4, 2))
+				if (!tableRangeValid(startIndex, dataCount, 2))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int m = 0; m < num4; m++)
+				for (int m = 0; m < dataCount; m++)
 				{
-					tableData[2 * (num3 + m)] = receiveBytes[2 * m + 16];
-					tableData[2 * (num3 + m) + 1] = receiveBytes[2 * m + 16 + 1];
+					tableData[2 * (startIndex + m)] = receiveBytes[2 * m + 16];
+					tableData[2 * (startIndex + m) + 1] = receiveBytes[2 * m + 16 + 1];
 				}
 				break;
 			}
 			case 6:
 			{
 				receiveMessage += "Exy Table\r\n";
-				if (num3 == 0)
+				if (startIndex == 0)
 				{
 					tableData = new byte[9600];
 				}
-				if (!tableRangeValid(num3, num4, 4))
+				if (!tableRangeValid(startIndex, dataCount, 4))
 				{
 					rangeError = true;
 					break;
 				}
-				for (int n = 0; n < num4; n++)
+				for (int n = 0; n < dataCount; n++)
 				{
-					tableData[4 * (num3 + n)] = receiveBytes[4 * n + 16];
-					tableData[4 * (num3 + n) + 1] = receiveBytes[4 * n + 16 + 1];
-					tableData[4 * (num3 + n) + 2] = receiveBytes[4 * n + 16 + 2];
-					tableData[4 * (num3 + n) + 3] = receiveBytes[4 * n + 16 + 3];
+					tableData[4 * (startIndex + n)] = receiveBytes[4 * n + 16];
+					tableData[4 * (startIndex + n) + 1] = receiveBytes[4 * n + 16 + 1];
+					tableData[4 * (startIndex + n) + 2] = receiveBytes[4 * n + 16 + 2];
+					tableData[4 * (startIndex + n) + 3] = receiveBytes[4 * n + 16 + 3];
 				}
 				break;
 			}
@@ -1550,12 +1550,12 @@ namespace TP_L
 				OnReceiveCommandEvent(this, e0);
 				return;
 			}
-			if (num2 <= num3 + num4)
+			if (tableMaxCount <= startIndex + dataCount)
 			{
 				receiveMessage = receiveMessage + "SAVED: " + tableSaveFolder + "\r\n";
 				ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 				OnReceiveCommandEvent(this, e);
-				tableSave(num);
+				tableSave(tableCode);
 			}
 			else
 			{
