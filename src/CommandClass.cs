@@ -1591,55 +1591,55 @@ namespace TP_L
 			int frameCount = intByte.Int16Data;
 			if (intByte.Int16Data < 48)
 			{
-				int[] array = new int[50];
-				for (int i = 0; i < array.Length; i++)
+				int[] columnData = new int[50];
+				for (int i = 0; i < columnData.Length; i++)
 				{
 					if (unsignedFlag)
 					{
 						intByte.HByte = receiveBytes[2 * i + 12];
 						intByte.LByte = receiveBytes[2 * i + 1 + 12];
-						array[i] = intByte.UInt16Data;
+						columnData[i] = intByte.UInt16Data;
 					}
 					else
 					{
 						intByte.HByte = receiveBytes[2 * i + 12];
 						intByte.LByte = receiveBytes[2 * i + 1 + 12];
-						array[i] = intByte.Int16Data;
+						columnData[i] = intByte.Int16Data;
 					}
 				}
-				DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, array, unsignedFlag, true);
+				DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, columnData, unsignedFlag, true);
 				OnDataReceiveEvent(this, e2);
 				return;
 			}
-			int[] array2 = new int[3];
-			for (int j = 0; j < array2.Length; j++)
+			int[] maxMinAve = new int[3];
+			for (int j = 0; j < maxMinAve.Length; j++)
 			{
 				if (unsignedFlag)
 				{
 					intByte.HByte = receiveBytes[2 * j + 12];
 					intByte.LByte = receiveBytes[2 * j + 1 + 12];
-					array2[j] = intByte.UInt16Data;
+					maxMinAve[j] = intByte.UInt16Data;
 				}
 				else
 				{
 					intByte.HByte = receiveBytes[2 * j + 12];
 					intByte.LByte = receiveBytes[2 * j + 1 + 12];
-					array2[j] = intByte.Int16Data;
+					maxMinAve[j] = intByte.Int16Data;
 				}
 			}
-			int num2 = receiveBytes[18];
+			int frameStatus = receiveBytes[18];
 			byte dataType = 0;
-			byte b = 0;
+			byte state = 0;
 			byte subCode = 0;
-			double blight = 0.0;
+			double blight1 = 0.0;
 			double blight2 = 0.0;
 			double blight3 = 0.0;
 			double blight4 = 0.0;
-			byte b2 = 0;
-			byte b3 = 0;
+			byte state2 = 0;
+			byte state3 = 0;
 			byte sensorTable = 0;
 			IntByte intByte2 = default(IntByte);
-			double[] array3 = new double[16];
+			double[] temps = new double[16];
 			byte sensorState = 0;
 			double blightA = 0.0;
 			double blightB = 0.0;
@@ -1656,22 +1656,22 @@ namespace TP_L
 			switch (dataType)
 			{
 			case 1:
-				b = receiveBytes[20];
+				state = receiveBytes[20];
 				subCode = receiveBytes[21];
 				intByte2.HByte = receiveBytes[22];
 				intByte2.LByte = receiveBytes[23];
-				blight = (double)(int)intByte2.Int16Data / 10.0;
+				blight1 = intByte2.Int16Data / 10.0;
 				intByte2.HByte = receiveBytes[24];
 				intByte2.LByte = receiveBytes[25];
-				blight2 = (double)(int)intByte2.Int16Data / 10.0;
+				blight2 = intByte2.Int16Data / 10.0;
 				intByte2.HByte = receiveBytes[26];
 				intByte2.LByte = receiveBytes[27];
-				blight3 = (double)(int)intByte2.Int16Data / 10.0;
+				blight3 = intByte2.Int16Data / 10.0;
 				intByte2.HByte = receiveBytes[28];
 				intByte2.LByte = receiveBytes[29];
-				blight4 = (double)(int)intByte2.Int16Data / 10.0;
-				b2 = receiveBytes[31];
-				b3 = receiveBytes[32];
+				blight4 = intByte2.Int16Data / 10.0;
+				state2 = receiveBytes[31];
+				state3 = receiveBytes[32];
 				sensorTable = receiveBytes[33];
 				try
 				{
@@ -1679,16 +1679,16 @@ namespace TP_L
 					{
 						intByte2.HByte = receiveBytes[k * 2 + 34];
 						intByte2.LByte = receiveBytes[k * 2 + 35];
-						array3[k] = (double)(int)intByte2.Int16Data / 10.0;
+						temps[k] = intByte2.Int16Data / 10.0;
 					}
 				}
 				catch (IndexOutOfRangeException)
 				{
-					array3[0] = 255.0;
-					array3[1] = 255.0;
-					array3[2] = 255.0;
-					array3[3] = receiveBytes.Length / 255;
-					array3[4] = receiveBytes.Length % 255;
+					temps[0] = 255.0;
+					temps[1] = 255.0;
+					temps[2] = 255.0;
+					temps[3] = receiveBytes.Length / 255;
+					temps[4] = receiveBytes.Length % 255;
 				}
 				break;
 			case 0:
@@ -1697,17 +1697,17 @@ namespace TP_L
 					sensorState = receiveBytes[20];
 					intByte2.HByte = receiveBytes[22];
 					intByte2.LByte = receiveBytes[23];
-					blightA = (double)(int)intByte2.Int16Data / 10.0;
+					blightA = intByte2.Int16Data / 10.0;
 					intByte2.HByte = receiveBytes[26];
 					intByte2.LByte = receiveBytes[27];
-					blightB = (double)(int)intByte2.Int16Data / 10.0;
+					blightB = intByte2.Int16Data / 10.0;
 					sudendDefect = receiveBytes[32];
 					blockDefect = receiveBytes[33];
 					for (int l = 0; l < 16; l++)
 					{
 						intByte2.HByte = receiveBytes[l * 2 + 34];
 						intByte2.LByte = receiveBytes[l * 2 + 35];
-						array3[l] = (double)(int)intByte2.Int16Data / 10.0;
+						temps[l] = intByte2.Int16Data / 10.0;
 					}
 				}
 				catch
@@ -1737,7 +1737,7 @@ namespace TP_L
 					regerDefect = (byte)(receiveBytes[71] - 1);
 					intByte2.HByte = receiveBytes[72];
 					intByte2.LByte = receiveBytes[73];
-					conSense = (double)(int)intByte2.Int16Data / 10.0;
+					conSense = intByte2.Int16Data / 10.0;
 				}
 				catch
 				{
@@ -1753,15 +1753,15 @@ namespace TP_L
 			DataOutputEventArgs e4;
 			if (receiveBytes[19] == 0)
 			{
-				e4 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], num2, unsignedFlag, dataType, sensorState, blightA, blightB, blockDefect, sudendDefect, array3, fatalError, sensorStatus, longDefect, memoryDefect, tableDefect, regerDefect, conSense);
+				e4 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], frameStatus, unsignedFlag, dataType, sensorState, blightA, blightB, blockDefect, sudendDefect, temps, fatalError, sensorStatus, longDefect, memoryDefect, tableDefect, regerDefect, conSense);
 			}
 			else if (receiveBytes[19] == 1)
 			{
-				e4 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], num2, unsignedFlag, dataType, b, subCode, blight, blight2, blight3, blight4, b2, b3, sensorTable, array3, fatalError, sensorStatus, longDefect, memoryDefect, tableDefect, regerDefect, conSense);
+				e4 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], frameStatus, unsignedFlag, dataType, state, subCode, blight1, blight2, blight3, blight4, state2, state3, sensorTable, temps, fatalError, sensorStatus, longDefect, memoryDefect, tableDefect, regerDefect, conSense);
 			}
 			else
 			{
-				e4 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], num2, unsignedFlag);
+				e4 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], frameStatus, unsignedFlag);
 			}
 			OnDataReceiveEvent(this, e4);
 		}
@@ -1788,37 +1788,37 @@ namespace TP_L
 			int frameCount = intByte.Int16Data;
 			if (intByte.Int16Data < 48)
 			{
-				int[] array = new int[50];
-				for (int i = 0; i < array.Length; i++)
+				int[] columnData = new int[50];
+				for (int i = 0; i < columnData.Length; i++)
 				{
 					intByte.HByte = receiveBytes[2 * i + 12];
 					intByte.LByte = receiveBytes[2 * i + 1 + 12];
-					array[i] = intByte.Int16Data;
+					columnData[i] = intByte.Int16Data;
 				}
 				if (!captureModeFlag)
 				{
-					DataOutputEventArgs e4 = (resultFlag != 'A') ? new DataOutputEventArgs(sensorNo, frameCount, array, false, false) : new DataOutputEventArgs(sensorNo, frameCount, array, false, true);
+					DataOutputEventArgs e4 = (resultFlag != 'A') ? new DataOutputEventArgs(sensorNo, frameCount, columnData, false, false) : new DataOutputEventArgs(sensorNo, frameCount, columnData, false, true);
 					OnAlarmImageDataReceiveEvent(this, e4);
 					return;
 				}
-				DataOutputEventArgs e5 = new DataOutputEventArgs(sensorNo, frameCount, array, false, true);
+				DataOutputEventArgs e5 = new DataOutputEventArgs(sensorNo, frameCount, columnData, false, true);
 				OnDataReceiveEvent(this, e5);
 				return;
 			}
-			int[] array2 = new int[3];
-			for (int j = 0; j < array2.Length; j++)
+			int[] maxMinAve = new int[3];
+			for (int j = 0; j < maxMinAve.Length; j++)
 			{
 				intByte.HByte = receiveBytes[2 * j + 12];
 				intByte.LByte = receiveBytes[2 * j + 1 + 12];
-				array2[j] = intByte.Int16Data;
+				maxMinAve[j] = intByte.Int16Data;
 			}
 			if (!captureModeFlag)
 			{
-				DataOutputEventArgs e6 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], 0, false);
+				DataOutputEventArgs e6 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], 0, false);
 				OnAlarmImageDataReceiveEvent(this, e6);
 				return;
 			}
-			DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], 0, false);
+			DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], 0, false);
 			OnDataReceiveEvent(this, e2);
 		}
 
@@ -2335,44 +2335,44 @@ namespace TP_L
 			int frameCount = intByte.Int16Data;
 			if (frameCount < 48)
 			{
-				int[] array = new int[50];
-				for (int i = 0; i < array.Length; i++)
+				int[] columnData = new int[50];
+				for (int i = 0; i < columnData.Length; i++)
 				{
 					if (unsignedFlag)
 					{
 						intByte.HByte = receiveBytes[2 * i + 12];
 						intByte.LByte = receiveBytes[2 * i + 1 + 12];
-						array[i] = intByte.UInt16Data;
+						columnData[i] = intByte.UInt16Data;
 					}
 					else
 					{
 						intByte.HByte = receiveBytes[2 * i + 12];
 						intByte.LByte = receiveBytes[2 * i + 1 + 12];
-						array[i] = intByte.Int16Data;
+						columnData[i] = intByte.Int16Data;
 					}
 				}
-				DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, array, unsignedFlag, true);
+				DataOutputEventArgs e2 = new DataOutputEventArgs(sensorNo, frameCount, columnData, unsignedFlag, true);
 				OnDataReceiveEvent(this, e2);
 				return;
 			}
-			int[] array2 = new int[3];
-			for (int j = 0; j < array2.Length; j++)
+			int[] maxMinAve = new int[3];
+			for (int j = 0; j < maxMinAve.Length; j++)
 			{
 				if (unsignedFlag)
 				{
 					intByte.HByte = receiveBytes[2 * j + 12];
 					intByte.LByte = receiveBytes[2 * j + 1 + 12];
-					array2[j] = intByte.UInt16Data;
+					maxMinAve[j] = intByte.UInt16Data;
 				}
 				else
 				{
 					intByte.HByte = receiveBytes[2 * j + 12];
 					intByte.LByte = receiveBytes[2 * j + 1 + 12];
-					array2[j] = intByte.Int16Data;
+					maxMinAve[j] = intByte.Int16Data;
 				}
 			}
 			int sensorTmep = receiveBytes[18];
-			DataOutputEventArgs e3 = new DataOutputEventArgs(sensorNo, frameCount, array2[0], array2[1], array2[2], sensorTmep, unsignedFlag);
+			DataOutputEventArgs e3 = new DataOutputEventArgs(sensorNo, frameCount, maxMinAve[0], maxMinAve[1], maxMinAve[2], sensorTmep, unsignedFlag);
 			OnDataReceiveEvent(this, e3);
 		}
 
