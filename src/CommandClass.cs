@@ -888,55 +888,55 @@ namespace TP_L
 
 		private void setGetConfigurationModeCommandReceive()
 		{
-			string text = null;
+			string valueText = null;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetConfigurationModeCommand Receive\r\n";
 			receiveMessage = receiveMessage + "センサ番号:" + receiveBytes[6] + "\r\n";
 			switch (receiveBytes[10])
 			{
 			case 0:
-				text = "問い合わせ";
+				valueText = "問い合わせ";
 				break;
 			case 1:
-				text = "ADCデータ[代替なし]";
+				valueText = "ADCデータ[代替なし]";
 				break;
 			case 2:
-				text = "ADCデータ[代替あり]";
+				valueText = "ADCデータ[代替あり]";
 				break;
 			case 3:
-				text = "温度データ";
+				valueText = "温度データ";
 				break;
 			case 4:
-				text = "輝度１";
+				valueText = "輝度１";
 				break;
 			case 5:
-				text = "輝度２(INT)";
+				valueText = "輝度２(INT)";
 				break;
 			case 6:
-				text = "輝度１(FLOAT)";
+				valueText = "輝度１(FLOAT)";
 				break;
 			case 7:
-				text = "輝度２(FLOAT)";
+				valueText = "輝度２(FLOAT)";
 				break;
 			default:
-				text = "不明";
+				valueText = "不明";
 				break;
 			}
-			receiveMessage = receiveMessage + "出力データ形式:" + text + "\r\n";
+			receiveMessage = receiveMessage + "出力データ形式:" + valueText + "\r\n";
 			receiveMessage = receiveMessage + "データ出力周期(FPS):" + receiveBytes[12] + "\r\n";
 			switch (receiveBytes[13])
 			{
 			case 1:
-				text = "MONITOR";
+				valueText = "MONITOR";
 				break;
 			case 2:
-				text = "CAPTURE";
+				valueText = "CAPTURE";
 				break;
 			default:
-				text = "不明";
+				valueText = "不明";
 				break;
 			}
-			receiveMessage = receiveMessage + "動作モード:" + text + "\r\n";
+			receiveMessage = receiveMessage + "動作モード:" + valueText + "\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
@@ -991,36 +991,36 @@ namespace TP_L
 
 		private void setGetIPAddressCommandReceive()
 		{
-			IPAddress iPAddress = null;
+			IPAddress address = null;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetIPAddressCommand Receive\r\n";
 			receiveMessage += "IPAddress : ";
-			iPAddress = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
-			receiveMessage = receiveMessage + iPAddress.ToString() + "\r\n";
+			address = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
+			receiveMessage = receiveMessage + address.ToString() + "\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
 
 		private void setGetSUBNETMASKCommandReceive()
 		{
-			IPAddress iPAddress = null;
+			IPAddress address = null;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetSUBNETMASKCommand Receive\r\n";
 			receiveMessage += "SubnetMASK : ";
-			iPAddress = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
-			receiveMessage = receiveMessage + iPAddress.ToString() + "\r\n";
+			address = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
+			receiveMessage = receiveMessage + address.ToString() + "\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
 
 		private void setGetGatewayAddressCommandReceive()
 		{
-			IPAddress iPAddress = null;
+			IPAddress address = null;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetGatewayAddressCommand Receive\r\n";
 			receiveMessage += "DaultGateway : ";
-			iPAddress = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
-			receiveMessage = receiveMessage + iPAddress.ToString() + "\r\n";
+			address = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
+			receiveMessage = receiveMessage + address.ToString() + "\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
@@ -1837,12 +1837,12 @@ namespace TP_L
 
 		private void setGetDestinationIPAddressCommandReceive()
 		{
-			IPAddress iPAddress = null;
+			IPAddress address = null;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetDestinationIPAddressCommand Receive\r\n";
 			receiveMessage += "DestinationIP : ";
-			iPAddress = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
-			receiveMessage = receiveMessage + iPAddress.ToString() + "\r\n";
+			address = IPAddress.Parse(receiveBytes[10] + "." + receiveBytes[11] + "." + receiveBytes[12] + "." + receiveBytes[13]);
+			receiveMessage = receiveMessage + address.ToString() + "\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
 		}
@@ -2117,7 +2117,7 @@ namespace TP_L
 
 		private void testPacketCommandReceive()
 		{
-			int num = 0;
+			int errorCount = 0;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "testPacketCommand Receive\r\n";
 			try
@@ -2128,7 +2128,7 @@ namespace TP_L
 					{
 						if (receiveBytes[i] != randomData[i])
 						{
-							num++;
+							errorCount++;
 						}
 					}
 				}
@@ -2138,11 +2138,11 @@ namespace TP_L
 					{
 						if (receiveBytes[j] != byte.MaxValue - randomData[j])
 						{
-							num++;
+							errorCount++;
 						}
 					}
 				}
-				receiveMessage = receiveMessage + "errorCount : " + num + "\r\n";
+				receiveMessage = receiveMessage + "errorCount : " + errorCount + "\r\n";
 			}
 			catch
 			{
@@ -2158,18 +2158,18 @@ namespace TP_L
 			receiveMessage += "getFairmwareRevision Receive\r\n";
 			char c = (char)receiveBytes[10];
 			receiveMessage += c.ToString();
-			string text = null;
-			text += c;
+			string revisionText = null;
+			revisionText += c;
 			c = (char)receiveBytes[11];
-			text += c;
+			revisionText += c;
 			receiveMessage += c.ToString();
 			c = (char)receiveBytes[12];
-			text += c;
+			revisionText += c;
 			receiveMessage += c.ToString();
 			c = (char)receiveBytes[13];
-			text += c;
+			revisionText += c;
 			receiveMessage = receiveMessage + c.ToString() + "\r\n";
-			if (!double.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out FirmWareVer))
+			if (!double.TryParse(revisionText, System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out FirmWareVer))
 			{
 				FirmWareVer = 0.0;
 			}
@@ -2421,15 +2421,15 @@ namespace TP_L
 
 		private void setGetDataRequestControlCommandReceive()
 		{
-			int num = 0;
+			int saveSetting = 0;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetDataRequestControlCommandReceive\r\n";
-			num = receiveBytes[10];
-			if (num == 0)
+			saveSetting = receiveBytes[10];
+			if (saveSetting == 0)
 			{
 				receiveMessage += "不揮発に保存する\r\n";
 			}
-			else if (num == 128)
+			else if (saveSetting == 128)
 			{
 				receiveMessage += "不揮発に保存しない\r\n";
 			}
@@ -2443,8 +2443,8 @@ namespace TP_L
 
 		private void setGetAlarmExtensionCommandReceive()
 		{
-			byte b = 0;
 			byte subCode = 0;
+			byte sensorNo = 0;
 			byte x10Flag = 0;
 			byte startX = 0;
 			byte endX = 0;
@@ -2452,8 +2452,8 @@ namespace TP_L
 			bool onOffFlag = false;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetAlarmExtensionCommandReceive\r\n";
-			b = receiveBytes[5];
-			subCode = receiveBytes[6];
+			subCode = receiveBytes[5];
+			sensorNo = receiveBytes[6];
 			x10Flag = receiveBytes[10];
 			startX = receiveBytes[11];
 			endX = receiveBytes[12];
@@ -2468,7 +2468,7 @@ namespace TP_L
 			}
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
-			AlarmGetDataArgs e2 = new AlarmGetDataArgs(b, subCode, onOffFlag, x10Flag, startX, endX, startY, 0, 0, false, 0, 0, 0, 0, 0, false);
+			AlarmGetDataArgs e2 = new AlarmGetDataArgs(subCode, sensorNo, onOffFlag, x10Flag, startX, endX, startY, 0, 0, false, 0, 0, 0, 0, 0, false);
 			OnSetGetAlarmExtensionCommandReceiveEvent(this, e2);
 		}
 
