@@ -2484,7 +2484,7 @@ namespace TP_L
 
 		public void setGetConfigurationModeCommand(byte subcode, byte sensorNo, byte dataOutForm, byte dataOutControl, byte dataOutCycle, byte mode)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2501,12 +2501,12 @@ namespace TP_L
 			sendBytes[12] = dataOutCycle;
 			sendBytes[13] = mode;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -2525,7 +2525,7 @@ namespace TP_L
 
 		public void setGetSerialInformationCommand(byte subcode, byte sensorNo, byte[] serialNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2542,12 +2542,12 @@ namespace TP_L
 				sendBytes[10 + i] = serialNo[i];
 			}
 			sendBytes[20] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int j = 1; j <= 20; j++)
 			{
-				num ^= sendBytes[j];
+				checksum ^= sendBytes[j];
 			}
-			sendBytes[21] = (byte)num;
+			sendBytes[21] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -2560,7 +2560,7 @@ namespace TP_L
 
 		public void setGetMACAddressCommand(byte subcode, byte sensorNo, byte[] macAddress)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2579,12 +2579,12 @@ namespace TP_L
 			sendBytes[14] = macAddress[4];
 			sendBytes[15] = macAddress[5];
 			sendBytes[16] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[17] = (byte)num;
+			sendBytes[17] = (byte)checksum;
 			sendBytes[18] = 0;
 			sendBytes[19] = 0;
 			sendBytes[20] = 0;
@@ -2601,7 +2601,7 @@ namespace TP_L
 
 		public void setGetIPAddressCommand(byte subcode, byte sensorNo, IPAddress inIPAddress)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			byte[] addressBytes = inIPAddress.GetAddressBytes();
 			sendBytes[0] = 127;
@@ -2621,9 +2621,9 @@ namespace TP_L
 			sendBytes[14] = 128;
 			for (int i = 0; i < 15; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -2642,7 +2642,7 @@ namespace TP_L
 
 		public void setGetSUBNETMASKCommand(byte subcode, byte sensorNo, IPAddress inIPAddress)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			byte[] addressBytes = inIPAddress.GetAddressBytes();
 			sendBytes[0] = 127;
@@ -2662,9 +2662,9 @@ namespace TP_L
 			sendBytes[14] = 128;
 			for (int i = 0; i < 15; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -2683,7 +2683,7 @@ namespace TP_L
 
 		public void setGetGatewayAddressCommand(byte subcode, byte sensorNo, IPAddress inIPAddress)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			byte[] addressBytes = inIPAddress.GetAddressBytes();
 			sendBytes[0] = 127;
@@ -2703,9 +2703,9 @@ namespace TP_L
 			sendBytes[14] = 128;
 			for (int i = 0; i < 15; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -2724,7 +2724,7 @@ namespace TP_L
 
 		public void setGetCAMERAInformationCommand(byte subcode, byte sensorNo, byte setSensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2739,12 +2739,12 @@ namespace TP_L
 			sendBytes[10] = setSensorNo;
 			sendBytes[11] = 0;
 			sendBytes[12] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[13] = (byte)num;
+			sendBytes[13] = (byte)checksum;
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 0;
@@ -2765,7 +2765,7 @@ namespace TP_L
 
 		public void setGetParameterCommand(byte subcode, byte sensorNo, bool eraceFlag, int offset, byte ampGain, int thermistorDA, int ampADA, int ampBDA)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2796,12 +2796,12 @@ namespace TP_L
 			sendBytes[18] = (byte)((ampBDA & 0xFF00) >> 8);
 			sendBytes[19] = (byte)(ampBDA & 0xFF);
 			sendBytes[20] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 20; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[21] = (byte)num;
+			sendBytes[21] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -2814,7 +2814,7 @@ namespace TP_L
 
 		public void setGetALARMInformationCommand(byte subcode, byte sensorNo, bool eraseFlag, byte alarmStartX, byte alarmEndX, byte alarmStartY, byte alarmEndY, int alarm1Set, int alarm2Set, bool alarmOutFlag, byte alarmCondition, byte alarmOutStyle, byte alarmImageSaveFlag, byte alarm1Condition, byte alarm2Condition, bool x10Flag)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[26];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2863,12 +2863,12 @@ namespace TP_L
 				sendBytes[18] = 1;
 			}
 			sendBytes[24] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 24; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[25] = (byte)num;
+			sendBytes[25] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -2881,7 +2881,7 @@ namespace TP_L
 
 		public void setGetALARMInformationCommand2(byte subcode, byte sensorNo, bool eraseFlag, byte alarmStartX, byte alarmEndX, byte alarmStartY, byte alarmEndY, int alarm1Set, int alarm2Set, bool alarmOutFlag, byte alarmCondition, byte alarmOutStyle, byte alarmImageSaveFlag, byte alarm1Condition, byte alarm2Condition, bool x10Flag, RECT AlarmArea1_A, RECT AlarmArea1_B, RECT AlarmArea1_C, RECT AlarmArea1_D, RECT AlarmArea2_A, RECT AlarmArea2_B, RECT AlarmArea2_C, RECT AlarmArea2_D, byte AlarmAreaOnOffFlg, byte ChangeRateAlarmOutPut1, byte ChangeRateAlarmOutPut2, int ChangeRateFrameTime, byte PluralsAreaOnOffFlg, byte AlarmAreaMaskCondition1, byte AlarmAreaMaskCondition2, byte AnalogOnOff, byte AnalogOutputValue)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[66];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -2970,12 +2970,12 @@ namespace TP_L
 			sendBytes[62] = (byte)AlarmArea2_D.top;
 			sendBytes[63] = (byte)AlarmArea2_D.bottom;
 			sendBytes[64] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 64; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[65] = (byte)num;
+			sendBytes[65] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -2988,13 +2988,13 @@ namespace TP_L
 
 		public void setDefectTableCommand(byte defectCode, byte sensorNo, bool eraseFlag, int defectTotalCount, int defectNo, int defectCount, byte[] defectData)
 		{
-			int num = 0;
-			int num2 = 12 + defectData.Length;
-			sendBytes = new byte[4 + num2 + 2];
+			int checksum = 0;
+			int dataLength = 12 + defectData.Length;
+			sendBytes = new byte[4 + dataLength + 2];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
-			sendBytes[2] = (byte)((num2 & 0xFF00) >> 8);
-			sendBytes[3] = (byte)(num2 & 0xFF);
+			sendBytes[2] = (byte)((dataLength & 0xFF00) >> 8);
+			sendBytes[3] = (byte)(dataLength & 0xFF);
 			sendBytes[4] = 33;
 			sendBytes[5] = defectCode;
 			sendBytes[6] = sensorNo;
@@ -3019,13 +3019,13 @@ namespace TP_L
 			{
 				sendBytes[16 + i] = defectData[i];
 			}
-			sendBytes[4 + num2] = 128;
-			num = sendBytes[0];
-			for (int j = 1; j <= 4 + num2; j++)
+			sendBytes[4 + dataLength] = 128;
+			checksum = sendBytes[0];
+			for (int j = 1; j <= 4 + dataLength; j++)
 			{
-				num ^= sendBytes[j];
+				checksum ^= sendBytes[j];
 			}
-			sendBytes[4 + num2 + 1] = (byte)num;
+			sendBytes[4 + dataLength + 1] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -3041,7 +3041,7 @@ namespace TP_L
 
 		public void getDefectTableCommand(byte sensorNo, byte defectCode, int defectTotalCount, int controlNumber, int defectCount)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3060,12 +3060,12 @@ namespace TP_L
 			sendBytes[14] = (byte)((defectCount & 0xFF00) >> 8);
 			sendBytes[15] = (byte)((uint)defectCount & 0xFFu);
 			sendBytes[16] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[17] = (byte)num;
+			sendBytes[17] = (byte)checksum;
 			sendBytes[18] = 0;
 			sendBytes[19] = 0;
 			sendBytes[20] = 0;
@@ -3082,7 +3082,7 @@ namespace TP_L
 
 		public void writeTableEnable(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3099,12 +3099,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3123,13 +3123,13 @@ namespace TP_L
 
 		public void setTableCommand(byte sensorNo, byte tableCode, byte[] inTable, bool eraseFlag, int tableMaxCount, int controlNumber, int sendDataCount)
 		{
-			int num = 0;
-			int num2 = 12 + inTable.Length;
-			sendBytes = new byte[4 + num2 + 2];
+			int checksum = 0;
+			int dataLength = 12 + inTable.Length;
+			sendBytes = new byte[4 + dataLength + 2];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
-			sendBytes[2] = (byte)((num2 & 0xFF00) >> 8);
-			sendBytes[3] = (byte)(num2 & 0xFF);
+			sendBytes[2] = (byte)((dataLength & 0xFF00) >> 8);
+			sendBytes[3] = (byte)(dataLength & 0xFF);
 			sendBytes[4] = 65;
 			sendBytes[5] = tableCode;
 			sendBytes[6] = sensorNo;
@@ -3154,13 +3154,13 @@ namespace TP_L
 			{
 				sendBytes[16 + i] = inTable[i];
 			}
-			sendBytes[4 + num2] = 128;
-			num = sendBytes[0];
-			for (int j = 1; j <= 4 + num2 + 1; j++)
+			sendBytes[4 + dataLength] = 128;
+			checksum = sendBytes[0];
+			for (int j = 1; j <= 4 + dataLength + 1; j++)
 			{
-				num ^= sendBytes[j];
+				checksum ^= sendBytes[j];
 			}
-			sendBytes[4 + num2 + 1] = (byte)num;
+			sendBytes[4 + dataLength + 1] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -3176,7 +3176,7 @@ namespace TP_L
 
 		public void getTableCommand(byte sensorNo, byte tableCode, int tableMaxCount, int controlNumber, int sendDataCount)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3195,12 +3195,12 @@ namespace TP_L
 			sendBytes[14] = (byte)((sendDataCount & 0xFF00) >> 8);
 			sendBytes[15] = (byte)((uint)sendDataCount & 0xFFu);
 			sendBytes[16] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[17] = (byte)num;
+			sendBytes[17] = (byte)checksum;
 			sendBytes[18] = 0;
 			sendBytes[19] = 0;
 			sendBytes[20] = 0;
@@ -3220,7 +3220,7 @@ namespace TP_L
 
 		public void captureCommand(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3233,12 +3233,12 @@ namespace TP_L
 			sendBytes[8] = 0;
 			sendBytes[9] = 0;
 			sendBytes[10] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 10; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[11] = (byte)num;
+			sendBytes[11] = (byte)checksum;
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 0;
@@ -3261,14 +3261,14 @@ namespace TP_L
 
 		public void getCaptureVDataRequestCommand(byte sensorNo, int FPAVData, bool saveImageRenewalFlag)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			IntByte intByte = default(IntByte);
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
 			sendBytes[2] = 0;
 			sendBytes[3] = 8;
-			sendBytes[4] = 98;
+			sendBytes[4] = (byte)commandCode.getCaptureVDataRequestCommand;
 			sendBytes[5] = 0;
 			sendBytes[6] = sensorNo;
 			sendBytes[7] = 0;
@@ -3285,12 +3285,12 @@ namespace TP_L
 			sendBytes[10] = intByte.HByte;
 			sendBytes[11] = intByte.LByte;
 			sendBytes[12] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[13] = (byte)num;
+			sendBytes[13] = (byte)checksum;
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 0;
@@ -3311,7 +3311,7 @@ namespace TP_L
 
 		public void setGetPORTAddressCommand(byte subcode, byte sensorNo, int portAddress)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			IntByte intByte = default(IntByte);
 			sendBytes[0] = 127;
@@ -3328,12 +3328,12 @@ namespace TP_L
 			sendBytes[10] = intByte.HByte;
 			sendBytes[11] = intByte.LByte;
 			sendBytes[12] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[13] = (byte)num;
+			sendBytes[13] = (byte)checksum;
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 0;
@@ -3358,7 +3358,7 @@ namespace TP_L
 
 		public void dataRequestEnableDisableCommand(bool dataRequestFlag, byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3382,12 +3382,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3406,7 +3406,7 @@ namespace TP_L
 
 		public void getSensorStatusCommand(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3423,12 +3423,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3447,7 +3447,7 @@ namespace TP_L
 
 		public void testPacketCommand(byte sensorNo, bool dataFlag)
 		{
-			int num = 0;
+			int checksum = 0;
 			IntByte intByte = default(IntByte);
 			Random random = new Random((int)DateTime.Now.Ticks);
 			sendBytes = ((!serialFlag) ? new byte[1000] : new byte[200]);
@@ -3474,12 +3474,12 @@ namespace TP_L
 				sendBytes[i] = (byte)random.Next(255);
 			}
 			sendBytes[sendBytes.Length - 2] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int j = 1; j <= sendBytes.Length - 2; j++)
 			{
-				num ^= sendBytes[j];
+				checksum ^= sendBytes[j];
 			}
-			sendBytes[sendBytes.Length - 1] = (byte)num;
+			sendBytes[sendBytes.Length - 1] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -3494,7 +3494,7 @@ namespace TP_L
 
 		public void getFairmwareRevision(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3511,12 +3511,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3535,7 +3535,7 @@ namespace TP_L
 
 		public void testModeEntryCommand(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3552,12 +3552,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3576,7 +3576,7 @@ namespace TP_L
 
 		public void eepromMemoryTestCommand(byte memoryTestCode, byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3593,12 +3593,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3617,7 +3617,7 @@ namespace TP_L
 
 		public void registerWriteReadCommand(byte subcode, byte sensorNo, byte accessSize, uint address, uint data)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			FloatByte floatByte = default(FloatByte);
 			sendBytes[0] = 127;
@@ -3641,12 +3641,12 @@ namespace TP_L
 			sendBytes[16] = floatByte.LHByte;
 			sendBytes[17] = floatByte.LLByte;
 			sendBytes[18] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 18; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[19] = (byte)num;
+			sendBytes[19] = (byte)checksum;
 			sendBytes[20] = 0;
 			sendBytes[21] = 0;
 			if (serialFlag)
@@ -3661,7 +3661,7 @@ namespace TP_L
 
 		public void eepromWriteReadCommand(byte subcode, byte sensorNo, byte[] dataByte, uint address, uint byteLength)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[16 + dataByte.Length + 2];
 			if (16 + dataByte.Length + 2 < 22)
 			{
@@ -3693,12 +3693,12 @@ namespace TP_L
 				sendBytes[i] = dataByte[i - 16];
 			}
 			sendBytes[16 + dataByte.Length] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int j = 1; j <= 16 + dataByte.Length; j++)
 			{
-				num ^= sendBytes[j];
+				checksum ^= sendBytes[j];
 			}
-			sendBytes[16 + dataByte.Length + 1] = (byte)num;
+			sendBytes[16 + dataByte.Length + 1] = (byte)checksum;
 			if (16 + dataByte.Length + 2 < 22)
 			{
 				for (int k = 16 + dataByte.Length + 2; k < 22; k++)
@@ -3718,7 +3718,7 @@ namespace TP_L
 
 		public void alarmResetCommand(byte subcode, byte sensorNo, bool alarmImage, byte alarmOutput)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3744,12 +3744,12 @@ namespace TP_L
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[17] = (byte)num;
+			sendBytes[17] = (byte)checksum;
 			sendBytes[18] = 0;
 			sendBytes[19] = 0;
 			sendBytes[20] = 0;
@@ -3766,7 +3766,7 @@ namespace TP_L
 
 		public void lancRegisterWriteReadTestCommand(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3783,12 +3783,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3807,7 +3807,7 @@ namespace TP_L
 
 		public void getFrameDataRequestCommand(byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			frameDataRequestSendBytes = new byte[22];
 			frameDataRequestSendBytes[0] = 127;
 			frameDataRequestSendBytes[1] = 99;
@@ -3822,12 +3822,12 @@ namespace TP_L
 			frameDataRequestSendBytes[10] = 0;
 			frameDataRequestSendBytes[11] = 0;
 			frameDataRequestSendBytes[12] = 128;
-			num = frameDataRequestSendBytes[0];
+			checksum = frameDataRequestSendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= frameDataRequestSendBytes[i];
+				checksum ^= frameDataRequestSendBytes[i];
 			}
-			frameDataRequestSendBytes[13] = (byte)num;
+			frameDataRequestSendBytes[13] = (byte)checksum;
 			frameDataRequestSendBytes[14] = 0;
 			frameDataRequestSendBytes[15] = 0;
 			frameDataRequestSendBytes[16] = 0;
@@ -3846,7 +3846,7 @@ namespace TP_L
 
 		public void setGetExyDataCommand(byte subcode, byte sensorNo, double EData)
 		{
-			int num = 0;
+			int checksum = 0;
 			FloatByte floatByte = default(FloatByte);
 			sendBytes = new byte[22];
 			floatByte.floatData = (float)EData;
@@ -3865,12 +3865,12 @@ namespace TP_L
 			sendBytes[12] = floatByte.LHByte;
 			sendBytes[13] = floatByte.LLByte;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -3889,7 +3889,7 @@ namespace TP_L
 
 		public void setGetRefrectOffsetCommand(byte subcode, byte sensorNo, int x10Temp)
 		{
-			int num = 0;
+			int checksum = 0;
 			IntByte intByte = default(IntByte);
 			sendBytes = new byte[22];
 			intByte.Int16Data = (short)x10Temp;
@@ -3906,12 +3906,12 @@ namespace TP_L
 			sendBytes[10] = intByte.HByte;
 			sendBytes[11] = intByte.LByte;
 			sendBytes[12] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[13] = (byte)num;
+			sendBytes[13] = (byte)checksum;
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 0;
@@ -3932,7 +3932,7 @@ namespace TP_L
 
 		public void setGetDataRequestControlCommand(byte subcode, byte sensorNo, bool inBool)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -3954,12 +3954,12 @@ namespace TP_L
 			}
 			sendBytes[11] = 0;
 			sendBytes[12] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 12; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[13] = (byte)num;
+			sendBytes[13] = (byte)checksum;
 			sendBytes[14] = 0;
 			sendBytes[15] = 0;
 			sendBytes[16] = 0;
@@ -3980,7 +3980,7 @@ namespace TP_L
 
 		public void setGetALARMextensionCommand(byte subcode, byte sensorNo, bool onOffFlag, byte startX, byte endX, byte startY, byte endY)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -4004,12 +4004,12 @@ namespace TP_L
 			sendBytes[12] = startY;
 			sendBytes[13] = endY;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -4028,7 +4028,7 @@ namespace TP_L
 
 		public void setGetMeasureTemperatureOffsetCommand(byte subcode, byte sensorNo, double offsetData, byte inUserFactoryFlag)
 		{
-			int num = 0;
+			int checksum = 0;
 			FloatByte floatByte = default(FloatByte);
 			sendBytes = new byte[22];
 			floatByte.Int32Data = (int)(offsetData * 10.0);
@@ -4047,12 +4047,12 @@ namespace TP_L
 			sendBytes[12] = floatByte.LHByte;
 			sendBytes[13] = floatByte.LLByte;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -4071,7 +4071,7 @@ namespace TP_L
 
 		public void setGetAlarmSamplingCountCommand(byte subcode, byte sensorNo, byte samplingCountData)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[22];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -4088,12 +4088,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			sendBytes[16] = 0;
 			sendBytes[17] = 0;
 			sendBytes[18] = 0;
@@ -4629,7 +4629,7 @@ namespace TP_L
 
 		public void SetGetSelfResetParameterCommand(byte subcode, byte sensorNo, bool SelfReset_Control)
 		{
-			int num = 0;
+			int checksum = 0;
 			sendBytes = new byte[16];
 			sendBytes[0] = 127;
 			sendBytes[1] = 99;
@@ -4655,12 +4655,12 @@ namespace TP_L
 			sendBytes[12] = 0;
 			sendBytes[13] = 0;
 			sendBytes[14] = 128;
-			num = sendBytes[0];
+			checksum = sendBytes[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= sendBytes[i];
+				checksum ^= sendBytes[i];
 			}
-			sendBytes[15] = (byte)num;
+			sendBytes[15] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = sendBytes;
@@ -4673,7 +4673,7 @@ namespace TP_L
 
 		public void WDTResetCancelCommand(byte subcode, byte sensorNo)
 		{
-			int num = 0;
+			int checksum = 0;
 			WDTResetCancelCommandByteData = new byte[16];
 			WDTResetCancelCommandByteData[0] = 127;
 			WDTResetCancelCommandByteData[1] = 99;
@@ -4690,12 +4690,12 @@ namespace TP_L
 			WDTResetCancelCommandByteData[12] = 0;
 			WDTResetCancelCommandByteData[13] = 0;
 			WDTResetCancelCommandByteData[14] = 128;
-			num = WDTResetCancelCommandByteData[0];
+			checksum = WDTResetCancelCommandByteData[0];
 			for (int i = 1; i <= 14; i++)
 			{
-				num ^= WDTResetCancelCommandByteData[i];
+				checksum ^= WDTResetCancelCommandByteData[i];
 			}
-			WDTResetCancelCommandByteData[15] = (byte)num;
+			WDTResetCancelCommandByteData[15] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = WDTResetCancelCommandByteData;
@@ -4899,9 +4899,9 @@ namespace TP_L
 
 		public void SetGetScreeningParameterCommand(byte subcode, byte sensorNo, byte ScreeningFlg, byte sc_ave_frequency, int sc_WarningTemp, int sc_StandardTemp, byte sc_Algorithm, byte sc_FramedataOutputFrequency, byte alarmOutStyle, byte alarmImageSaveFlag, byte alarmStartX, byte alarmEndX, byte alarmStartY, byte alarmEndY, byte sc_MedianTable, byte sc_TableSave, int sc_H_Cut_Val, int sc_L_Cut_Val)
 		{
-			int num = 0;
-			int num2 = 32;
-			screeningParameterSetCommandByteData = new byte[num2];
+			int checksum = 0;
+			int packetLength = 32;
+			screeningParameterSetCommandByteData = new byte[packetLength];
 			screeningParameterSetCommandByteData[0] = 127;
 			screeningParameterSetCommandByteData[1] = 99;
 			screeningParameterSetCommandByteData[2] = 0;
@@ -4933,12 +4933,12 @@ namespace TP_L
 			screeningParameterSetCommandByteData[28] = (byte)((sc_L_Cut_Val & 0xFF00) >> 8);
 			screeningParameterSetCommandByteData[29] = (byte)((uint)sc_L_Cut_Val & 0xFFu);
 			screeningParameterSetCommandByteData[30] = 128;
-			num = screeningParameterSetCommandByteData[0];
-			for (int i = 1; i <= num2 - 1; i++)
+			checksum = screeningParameterSetCommandByteData[0];
+			for (int i = 1; i <= packetLength - 1; i++)
 			{
-				num ^= screeningParameterSetCommandByteData[i];
+				checksum ^= screeningParameterSetCommandByteData[i];
 			}
-			screeningParameterSetCommandByteData[31] = (byte)num;
+			screeningParameterSetCommandByteData[31] = (byte)checksum;
 			if (serialFlag)
 			{
 				byte[] array = screeningParameterSetCommandByteData;
