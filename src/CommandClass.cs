@@ -4374,23 +4374,23 @@ namespace TP_L
 
 		private void callbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
+			int waitCount = 0;
 			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.DialogResult.None;
-			int num2 = 0;
+			int replyCode = 0;
 			bool received = false;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					received = true;
 					break;
 				}
-				if (num < 10)
+				if (waitCount < 10)
 				{
 					System.Threading.Thread.Sleep(500);
-					num++;
+					waitCount++;
 					continue;
 				}
 				dialogResult = System.Windows.Forms.MessageBox.Show("TimeOut!ループをぬける？", "確認", System.Windows.Forms.MessageBoxButtons.RetryCancel);
@@ -4398,7 +4398,7 @@ namespace TP_L
 				{
 					break;
 				}
-				num = 0;
+				waitCount = 0;
 			}
 			if (received && partitionCount != partitionMax)
 			{
@@ -4407,49 +4407,49 @@ namespace TP_L
 			}
 			partitionCount = 0;
 			partitionMax = 0;
-			receiveFlag[num2] = false;
+			receiveFlag[replyCode] = false;
 		}
 
 		private void alarmCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK";
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK";
+					e = new ReceiveEventArgs(message);
 					OnAlarmReceiveCommandEvent(this, e);
 					ReReceiveflg = true;
 					break;
 				}
-				if (num >= 25)
+				if (waitCount >= 25)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnAlarmReceiveCommandEvent(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					workAlarmSetF.setButtunBool(inBool: true);
 					formCloseFlg = false;
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnAlarmReceiveCommandEvent(this, e2);
-				num++;
-				text += ".";
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnAlarmReceiveCommandEvent(this, progressArgs);
+				waitCount++;
+				message += ".";
 				System.Threading.Thread.Sleep(700);
 			}
 			partitionCount = 0;
 			partitionMax = 0;
-			receiveFlag[num2] = false;
-			if (num2 != 96)
+			receiveFlag[replyCode] = false;
+			if (replyCode != (byte)commandCode.captureVDataOutputCommand)
 			{
 				workAlarmSetF.setButtunBool(inBool: true);
 			}
@@ -4462,43 +4462,43 @@ namespace TP_L
 
 		private void alarmCallbackMethod2(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK";
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK";
+					e = new ReceiveEventArgs(message);
 					OnAlarmReceiveCommandEvent2(this, e);
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnAlarmReceiveCommandEvent2(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					workAlarmSetF.setButtunBool(inBool: true);
 					formCloseFlg = false;
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnAlarmReceiveCommandEvent2(this, e2);
-				num++;
-				text += ".";
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnAlarmReceiveCommandEvent2(this, progressArgs);
+				waitCount++;
+				message += ".";
 				System.Threading.Thread.Sleep(700);
 			}
 			partitionCount = 0;
 			partitionMax = 0;
-			receiveFlag[num2] = false;
-			if (num2 != 96)
+			receiveFlag[replyCode] = false;
+			if (replyCode != (byte)commandCode.captureVDataOutputCommand)
 			{
 				workAlarmSetF.setButtunBool(inBool: true);
 			}
@@ -4511,37 +4511,37 @@ namespace TP_L
 
 		private void exyCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK," + exyValue;
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK," + exyValue;
+					e = new ReceiveEventArgs(message);
 					OnExyReceiveCommandEvent(this, e);
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnExyReceiveCommandEvent(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					WorkEmiSetF.setButtonBool(inBool: true);
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnExyReceiveCommandEvent(this, e2);
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnExyReceiveCommandEvent(this, progressArgs);
 				System.Threading.Thread.Sleep(500);
-				num++;
-				text += ".";
+				waitCount++;
+				message += ".";
 			}
 			if (partitionCount != partitionMax)
 			{
@@ -4551,36 +4551,36 @@ namespace TP_L
 			{
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 				WorkEmiSetF.setButtonBool(inBool: true);
 			}
 		}
 
 		private void offsetCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK," + offsetValue;
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK," + offsetValue;
+					e = new ReceiveEventArgs(message);
 					OnOffsetReceiveCommandEvent(this, e);
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnOffsetReceiveCommandEvent(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					if (!sc_alarmSettingOffsetFlg)
 					{
 						WorkOffsetF.setButtonBool(inBool: true);
@@ -4591,11 +4591,11 @@ namespace TP_L
 					}
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnOffsetReceiveCommandEvent(this, e2);
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnOffsetReceiveCommandEvent(this, progressArgs);
 				System.Threading.Thread.Sleep(500);
-				num++;
-				text += ".";
+				waitCount++;
+				message += ".";
 			}
 			if (partitionCount != partitionMax)
 			{
@@ -4604,7 +4604,7 @@ namespace TP_L
 			}
 			partitionCount = 0;
 			partitionMax = 0;
-			receiveFlag[num2] = false;
+			receiveFlag[replyCode] = false;
 			if (!sc_alarmSettingOffsetFlg)
 			{
 				WorkOffsetF.setButtonBool(inBool: true);
@@ -4755,38 +4755,38 @@ namespace TP_L
 
 		private void SetGetSelfResetParameterCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK";
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK";
+					e = new ReceiveEventArgs(message);
 					OnSelfResetParameterReceiveCommandEvent(this, e);
 					ReReceiveflg = true;
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnSelfResetParameterReceiveCommandEvent(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					WorkSelfResetF.setButtonBool(inBool: true);
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnSelfResetParameterReceiveCommandEvent(this, e2);
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnSelfResetParameterReceiveCommandEvent(this, progressArgs);
 				System.Threading.Thread.Sleep(500);
-				num++;
-				text += ".";
+				waitCount++;
+				message += ".";
 			}
 			if (partitionCount != partitionMax)
 			{
@@ -4795,7 +4795,7 @@ namespace TP_L
 			}
 			partitionCount = 0;
 			partitionMax = 0;
-			receiveFlag[num2] = false;
+			receiveFlag[replyCode] = false;
 			WorkSelfResetF.setButtonBool(inBool: true);
 			WorkSelfResetF.setControl(selfresetonoff);
 		}
@@ -4856,25 +4856,25 @@ namespace TP_L
 
 		private void GetFirmWareCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
 					ReReceiveflg = true;
 					break;
 				}
-				if (num >= 3)
+				if (waitCount >= 3)
 				{
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					return;
 				}
 				System.Threading.Thread.Sleep(100);
-				num++;
+				waitCount++;
 			}
 			if (partitionCount != partitionMax)
 			{
@@ -4884,7 +4884,7 @@ namespace TP_L
 			{
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 			}
 		}
 
@@ -4969,57 +4969,57 @@ namespace TP_L
 
 		private void SetGetScreeningParameterCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK";
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK";
+					e = new ReceiveEventArgs(message);
 					OnScreeningParameterReceiveCommandEvent(this, e);
 					ReReceiveflg = true;
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
+					message = StringClass.SENDERROR;
 					partitionCount = 0;
 					partitionMax = 0;
 					formCloseFlg = false;
-					receiveFlag[num2] = false;
-					ReceiveEventArgs e3;
+					receiveFlag[replyCode] = false;
+					ReceiveEventArgs errorArgs;
 					if (!sc_alarmChangeFlg)
 					{
-						e3 = new ReceiveEventArgs(text);
-						OnScreeningParameterReceiveCommandEvent(this, e3);
+						errorArgs = new ReceiveEventArgs(message);
+						OnScreeningParameterReceiveCommandEvent(this, errorArgs);
 						workScreeningSetF.setButtunBool(inBool: true);
 					}
 					else
 					{
 						sc_alarmChangeFlg = false;
 						sc_alarmChangeReadFlg = false;
-						ReceiveEventArgs e4 = new ReceiveEventArgs(text);
-						OnAlarmReceiveCommandEvent(this, e4);
+						ReceiveEventArgs alarmErrorArgs = new ReceiveEventArgs(message);
+						OnAlarmReceiveCommandEvent(this, alarmErrorArgs);
 						workAlarmSetF.setButtunBool(inBool: true);
 					}
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnScreeningParameterReceiveCommandEvent(this, e2);
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnScreeningParameterReceiveCommandEvent(this, progressArgs);
 				System.Threading.Thread.Sleep(500);
-				num++;
-				text += ".";
+				waitCount++;
+				message += ".";
 			}
 			if (sc_alarmChangeFlg && sc_alarmChangeReadFlg)
 			{
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 				sc_alarmChangeReadFlg = false;
 				int i_scWarningTEMP = sc_Parameter.i_scWarningTEMP;
 				int i_scStandardTEMP = sc_Parameter.i_scStandardTEMP;
@@ -5034,7 +5034,7 @@ namespace TP_L
 				sc_alarmChangeFlg = false;
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 				setGetALARMInformationCommand(sc_SecondC_ALARMINFO.subCode, sc_SecondC_ALARMINFO.sensorNo, sc_SecondC_ALARMINFO.eraceFlag, sc_SecondC_ALARMINFO.alarmStartX, sc_SecondC_ALARMINFO.alarmEndX, sc_SecondC_ALARMINFO.alarmStartY, sc_SecondC_ALARMINFO.alarmEndY, sc_SecondC_ALARMINFO.alarm1Set, sc_SecondC_ALARMINFO.alarm2Set, sc_SecondC_ALARMINFO.alarmOutFlg, sc_SecondC_ALARMINFO.alarmCondition, sc_SecondC_ALARMINFO.alarmOutStyle, sc_SecondC_ALARMINFO.alarmImageSaveFlag, sc_SecondC_ALARMINFO.alarm1Condition, sc_SecondC_ALARMINFO.alarm2Condition, sc_SecondC_ALARMINFO.x10Flag);
 				System.Threading.Thread.Sleep(500);
 				new sendDeligate(sendDlgMethod).BeginInvoke(alarmCallbackMethod, this);
@@ -5043,7 +5043,7 @@ namespace TP_L
 			{
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 				workScreeningSetF.setButtunBool(inBool: true);
 				workScreeningSetF.setControl(sc_Parameter);
 				if (formCloseFlg)
@@ -5612,37 +5612,37 @@ namespace TP_L
 
 		private void samplingCountCallbackMethod(IAsyncResult ar)
 		{
-			int num = 0;
-			int num2 = 0;
-			string text = StringClass.SENDSETDATAMESSAGE;
-			num2 = ((currentSendCommandNo != 130 && currentSendCommandNo != 98) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
+			int waitCount = 0;
+			int replyCode = 0;
+			string message = StringClass.SENDSETDATAMESSAGE;
+			replyCode = ((currentSendCommandNo != 130 && currentSendCommandNo != (byte)commandCode.getCaptureVDataRequestCommand) ? (currentSendCommandNo - 1) : (currentSendCommandNo - 2));
 			ReceiveEventArgs e;
 			while (true)
 			{
-				if (receiveFlag[num2])
+				if (receiveFlag[replyCode])
 				{
-					receiveFlag[num2] = false;
-					text = "OK," + samplingCountValue;
-					e = new ReceiveEventArgs(text);
+					receiveFlag[replyCode] = false;
+					message = "OK," + samplingCountValue;
+					e = new ReceiveEventArgs(message);
 					OnAlarmSamplingCountReceiveCommandEvent(this, e);
 					break;
 				}
-				if (num >= 10)
+				if (waitCount >= 10)
 				{
-					text = StringClass.SENDERROR;
-					e = new ReceiveEventArgs(text);
+					message = StringClass.SENDERROR;
+					e = new ReceiveEventArgs(message);
 					OnAlarmSamplingCountReceiveCommandEvent(this, e);
 					partitionCount = 0;
 					partitionMax = 0;
-					receiveFlag[num2] = false;
+					receiveFlag[replyCode] = false;
 					workSetSamplingCountF.setButtonBool(inBool: true);
 					return;
 				}
-				ReceiveEventArgs e2 = new ReceiveEventArgs(text);
-				OnAlarmSamplingCountReceiveCommandEvent(this, e2);
+				ReceiveEventArgs progressArgs = new ReceiveEventArgs(message);
+				OnAlarmSamplingCountReceiveCommandEvent(this, progressArgs);
 				System.Threading.Thread.Sleep(500);
-				num++;
-				text += ".";
+				waitCount++;
+				message += ".";
 			}
 			if (partitionCount != partitionMax)
 			{
@@ -5652,7 +5652,7 @@ namespace TP_L
 			{
 				partitionCount = 0;
 				partitionMax = 0;
-				receiveFlag[num2] = false;
+				receiveFlag[replyCode] = false;
 				workSetSamplingCountF.setButtonBool(inBool: true);
 			}
 		}
