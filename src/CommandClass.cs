@@ -4113,7 +4113,7 @@ namespace TP_L
 		private void defectTableSave(int code)
 		{
 			DefectTableClass defectTableClass = null;
-			string text = null;
+			string line = null;
 			StreamWriter streamWriter = new StreamWriter(tableSaveFolder + "\\" + DateTime.Now.ToLongTimeString().Replace(":", "_").Replace(".", "_").Replace(" ", "") + "defectTable.csv");
 			streamWriter.WriteLine("defectTable,,,");
 			switch (code)
@@ -4134,10 +4134,9 @@ namespace TP_L
 			streamWriter.WriteLine("x,y,x,y");
 			for (int i = 0; i < defectDataList.Count; i++)
 			{
-				text = "";
 				defectTableClass = (DefectTableClass)defectDataList[i];
-				text = defectTableClass.DefectX + "," + defectTableClass.DefectY + "," + defectTableClass.ProxyX + "," + defectTableClass.ProxyY;
-				streamWriter.WriteLine(text);
+				line = defectTableClass.DefectX + "," + defectTableClass.DefectY + "," + defectTableClass.ProxyX + "," + defectTableClass.ProxyY;
+				streamWriter.WriteLine(line);
 			}
 			streamWriter.Close();
 		}
@@ -4146,8 +4145,8 @@ namespace TP_L
 		{
 			IntByte intByte = default(IntByte);
 			FloatByte floatByte = default(FloatByte);
-			int num = 0;
-			string text = null;
+			int rowCount = 0;
+			string line = null;
 			StreamWriter streamWriter = new StreamWriter(tableSaveFolder + "\\" + DateTime.Now.ToLongTimeString().Replace(":", "_").Replace(".", "_").Replace(" ", "") + "table.csv");
 			switch (code)
 			{
@@ -4155,21 +4154,21 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("alphaTable,");
 				streamWriter.WriteLine("a,b");
-				num = tableData.Length / 8;
-				for (int n = 0; n < num; n++)
+				rowCount = tableData.Length / 8;
+				for (int n = 0; n < rowCount; n++)
 				{
-					text = "";
+					line = "";
 					floatByte.HHByte = tableData[8 * n];
 					floatByte.HLByte = tableData[8 * n + 1];
 					floatByte.LHByte = tableData[8 * n + 2];
 					floatByte.LLByte = tableData[8 * n + 3];
-					text = text + floatByte.floatData + ",";
+					line = line + floatByte.floatData + ",";
 					floatByte.HHByte = tableData[8 * n + 4];
 					floatByte.HLByte = tableData[8 * n + 5];
 					floatByte.LHByte = tableData[8 * n + 6];
 					floatByte.LLByte = tableData[8 * n + 7];
-					text = string.Concat(text, floatByte.floatData);
-					streamWriter.WriteLine(text);
+					line = string.Concat(line, floatByte.floatData);
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4177,21 +4176,21 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("betaTable,");
 				streamWriter.WriteLine("a,b");
-				num = tableData.Length / 8;
-				for (int j = 0; j < num; j++)
+				rowCount = tableData.Length / 8;
+				for (int j = 0; j < rowCount; j++)
 				{
-					text = "";
+					line = "";
 					floatByte.HHByte = tableData[8 * j];
 					floatByte.HLByte = tableData[8 * j + 1];
 					floatByte.LHByte = tableData[8 * j + 2];
 					floatByte.LLByte = tableData[8 * j + 3];
-					text = text + floatByte.floatData + ",";
+					line = line + floatByte.floatData + ",";
 					floatByte.HHByte = tableData[8 * j + 4];
 					floatByte.HLByte = tableData[8 * j + 5];
 					floatByte.LHByte = tableData[8 * j + 6];
 					floatByte.LLByte = tableData[8 * j + 7];
-					text = string.Concat(text, floatByte.floatData);
-					streamWriter.WriteLine(text);
+					line = string.Concat(line, floatByte.floatData);
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4199,16 +4198,16 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("sensitivityTable");
 				streamWriter.WriteLine("Data,");
-				num = tableData.Length / 4;
-				for (int m = 0; m < num; m++)
+				rowCount = tableData.Length / 4;
+				for (int m = 0; m < rowCount; m++)
 				{
-					text = "";
+					line = "";
 					floatByte.HHByte = tableData[4 * m];
 					floatByte.HLByte = tableData[4 * m + 1];
 					floatByte.LHByte = tableData[4 * m + 2];
 					floatByte.LLByte = tableData[4 * m + 3];
-					text = string.Concat(text, floatByte.floatData);
-					streamWriter.WriteLine(text);
+					line = string.Concat(line, floatByte.floatData);
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4216,16 +4215,16 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("Axy");
 				streamWriter.WriteLine("Data,");
-				num = tableData.Length / 4;
-				for (int k = 0; k < num; k++)
+				rowCount = tableData.Length / 4;
+				for (int k = 0; k < rowCount; k++)
 				{
-					text = "";
+					line = "";
 					floatByte.HHByte = tableData[4 * k];
 					floatByte.HLByte = tableData[4 * k + 1];
 					floatByte.LHByte = tableData[4 * k + 2];
 					floatByte.LLByte = tableData[4 * k + 3];
-					text = string.Concat(text, floatByte.floatData);
-					streamWriter.WriteLine(text);
+					line = string.Concat(line, floatByte.floatData);
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4233,14 +4232,14 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("CCSxy");
 				streamWriter.WriteLine("Data,");
-				num = tableData.Length / 2;
-				for (int l = 0; l < num; l++)
+				rowCount = tableData.Length / 2;
+				for (int l = 0; l < rowCount; l++)
 				{
-					text = "";
+					line = "";
 					intByte.HByte = tableData[2 * l];
 					intByte.LByte = tableData[2 * l + 1];
-					text += intByte.Int16Data;
-					streamWriter.WriteLine(text);
+					line += intByte.Int16Data;
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4248,16 +4247,16 @@ namespace TP_L
 			{
 				streamWriter.WriteLine("emissivity");
 				streamWriter.WriteLine("Data,");
-				num = tableData.Length / 4;
-				for (int i = 0; i < num; i++)
+				rowCount = tableData.Length / 4;
+				for (int i = 0; i < rowCount; i++)
 				{
-					text = "";
+					line = "";
 					floatByte.HHByte = tableData[4 * i];
 					floatByte.HLByte = tableData[4 * i + 1];
 					floatByte.LHByte = tableData[4 * i + 2];
 					floatByte.LLByte = tableData[4 * i + 3];
-					text = string.Concat(text, floatByte.floatData);
-					streamWriter.WriteLine(text);
+					line = string.Concat(line, floatByte.floatData);
+					streamWriter.WriteLine(line);
 				}
 				break;
 			}
@@ -4283,9 +4282,9 @@ namespace TP_L
 
 		public void dataRequestSendMethod()
 		{
-			byte[] array = (byte[])((byte[])byteDataArrayList[0]).Clone();
+			byte[] packet = (byte[])((byte[])byteDataArrayList[0]).Clone();
 			communicationInterfaceC.InIPAddress = sendIPAddress;
-			communicationInterfaceC.send((byte[])array.Clone());
+			communicationInterfaceC.send((byte[])packet.Clone());
 		}
 
 		public bool frameDataRequestSendMethod()
@@ -4360,16 +4359,15 @@ namespace TP_L
 
 		private void sendDlgMethod()
 		{
-			byte[] array = new byte[((byte[])byteDataArrayList[partitionCount]).Length];
-			array = (byte[])((byte[])byteDataArrayList[partitionCount]).Clone();
+			byte[] packet = (byte[])((byte[])byteDataArrayList[partitionCount]).Clone();
 			sendMessage = "";
-			sendMessage = "Command" + array[4] + " : HOST -> SENSOR : " + partitionCount + "\r\n";
-			currentSendCommandNo = array[4];
+			sendMessage = "Command" + packet[4] + " : HOST -> SENSOR : " + partitionCount + "\r\n";
+			currentSendCommandNo = packet[4];
 			ReceiveEventArgs e = new ReceiveEventArgs(sendMessage);
 			OnReceiveCommandEvent(this, e);
 			partitionCount++;
 			communicationInterfaceC.InIPAddress = sendIPAddress;
-			communicationInterfaceC.send(array);
+			communicationInterfaceC.send(packet);
 		}
 
 		private void callbackMethod(IAsyncResult ar)
@@ -5072,11 +5070,11 @@ namespace TP_L
 			intByte.HByte = receiveBytes[12];
 			intByte.LByte = receiveBytes[13];
 			sc_Parameter.i_scWarningTEMP = intByte.UInt16Data;
-			sc_Parameter.d_scWarningTEMP = (double)(int)intByte.UInt16Data / 10.0;
+			sc_Parameter.d_scWarningTEMP = intByte.UInt16Data / 10.0;
 			intByte.HByte = receiveBytes[14];
 			intByte.LByte = receiveBytes[15];
 			sc_Parameter.i_scStandardTEMP = intByte.UInt16Data;
-			sc_Parameter.d_scStandardTEMP = (double)(int)intByte.UInt16Data / 10.0;
+			sc_Parameter.d_scStandardTEMP = intByte.UInt16Data / 10.0;
 			sc_Parameter.b_scMedian = receiveBytes[16];
 			sc_Parameter.b_Algorithm = receiveBytes[17];
 			sc_Parameter.b_scFrameOut = receiveBytes[18];
@@ -5090,11 +5088,11 @@ namespace TP_L
 			intByte.HByte = receiveBytes[26];
 			intByte.LByte = receiveBytes[27];
 			sc_Parameter.i_scHCutVal = intByte.UInt16Data;
-			sc_Parameter.d_scHCutVal = (double)(int)intByte.UInt16Data / 10.0;
+			sc_Parameter.d_scHCutVal = intByte.UInt16Data / 10.0;
 			intByte.HByte = receiveBytes[28];
 			intByte.LByte = receiveBytes[29];
 			sc_Parameter.i_scLCutVal = intByte.UInt16Data;
-			sc_Parameter.d_scLCutVal = (double)(int)intByte.UInt16Data / 10.0;
+			sc_Parameter.d_scLCutVal = intByte.UInt16Data / 10.0;
 			foreach (SensorDataClass sensor in ref_SensorList)
 			{
 				if (sensor.SensorNo == receiveBytes[6])
@@ -5366,8 +5364,8 @@ namespace TP_L
 				break;
 			}
 			PluralsAreaOnOffFlg = receiveBytes[28];
-			byte b = receiveBytes[29];
-			if ((b & 0x80) == 128)
+			byte area1Mask = receiveBytes[29];
+			if ((area1Mask & 0x80) == 128)
 			{
 				receiveMessage += "領域１D検知ANDマスク：有効 \r\n";
 			}
@@ -5375,7 +5373,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１D検知ANDマスク：無効 \r\n";
 			}
-			if ((b & 0x40) == 64)
+			if ((area1Mask & 0x40) == 64)
 			{
 				receiveMessage += "領域１C検知ANDマスク：有効 \r\n";
 			}
@@ -5383,7 +5381,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１C検知ANDマスク：無効 \r\n";
 			}
-			if ((b & 0x20) == 32)
+			if ((area1Mask & 0x20) == 32)
 			{
 				receiveMessage += "領域１B検知ANDマスク：有効 \r\n";
 			}
@@ -5391,7 +5389,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１B検知ANDマスク：無効 \r\n";
 			}
-			if ((b & 0x10) == 16)
+			if ((area1Mask & 0x10) == 16)
 			{
 				receiveMessage += "領域１A検知ANDマスク：有効 \r\n";
 			}
@@ -5399,7 +5397,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１A検知ANDマスク：無効 \r\n";
 			}
-			if ((b & 8) == 8)
+			if ((area1Mask & 8) == 8)
 			{
 				receiveMessage += "領域１D検知ORマスク：有効 \r\n";
 			}
@@ -5407,7 +5405,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１D検知ORマスク：無効 \r\n";
 			}
-			if ((b & 4) == 4)
+			if ((area1Mask & 4) == 4)
 			{
 				receiveMessage += "領域１C検知ORマスク：有効 \r\n";
 			}
@@ -5415,7 +5413,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１C検知ORマスク：無効 \r\n";
 			}
-			if ((b & 2) == 2)
+			if ((area1Mask & 2) == 2)
 			{
 				receiveMessage += "領域１B検知ORマスク：有効 \r\n";
 			}
@@ -5423,7 +5421,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域１B検知ORマスク：無効 \r\n";
 			}
-			if ((b & 1) == 1)
+			if ((area1Mask & 1) == 1)
 			{
 				receiveMessage += "領域１A検知ORマスク：有効 \r\n";
 			}
@@ -5431,8 +5429,8 @@ namespace TP_L
 			{
 				receiveMessage += "領域１A検知ORマスク：無効 \r\n";
 			}
-			byte b2 = receiveBytes[30];
-			if ((b2 & 0x80) == 128)
+			byte area2Mask = receiveBytes[30];
+			if ((area2Mask & 0x80) == 128)
 			{
 				receiveMessage += "領域２D検知ANDマスク：有効 \r\n";
 			}
@@ -5440,7 +5438,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２D検知ANDマスク：無効 \r\n";
 			}
-			if ((b2 & 0x40) == 64)
+			if ((area2Mask & 0x40) == 64)
 			{
 				receiveMessage += "領域２C検知ANDマスク：有効 \r\n";
 			}
@@ -5448,7 +5446,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２C検知ANDマスク：無効 \r\n";
 			}
-			if ((b2 & 0x20) == 32)
+			if ((area2Mask & 0x20) == 32)
 			{
 				receiveMessage += "領域２B検知ANDマスク：有効 \r\n";
 			}
@@ -5456,7 +5454,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２B検知ANDマスク：無効 \r\n";
 			}
-			if ((b2 & 0x10) == 16)
+			if ((area2Mask & 0x10) == 16)
 			{
 				receiveMessage += "領域２A検知ANDマスク：有効 \r\n";
 			}
@@ -5464,7 +5462,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２A検知ANDマスク：無効 \r\n";
 			}
-			if ((b2 & 8) == 8)
+			if ((area2Mask & 8) == 8)
 			{
 				receiveMessage += "領域２D検知ORマスク：有効 \r\n";
 			}
@@ -5472,7 +5470,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２D検知ORマスク：無効 \r\n";
 			}
-			if ((b2 & 4) == 4)
+			if ((area2Mask & 4) == 4)
 			{
 				receiveMessage += "領域２C検知ORマスク：有効 \r\n";
 			}
@@ -5480,7 +5478,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２C検知ORマスク：無効 \r\n";
 			}
-			if ((b2 & 2) == 2)
+			if ((area2Mask & 2) == 2)
 			{
 				receiveMessage += "領域２B検知ORマスク：有効 \r\n";
 			}
@@ -5488,7 +5486,7 @@ namespace TP_L
 			{
 				receiveMessage += "領域２B検知ORマスク：無効 \r\n";
 			}
-			if ((b2 & 1) == 1)
+			if ((area2Mask & 1) == 1)
 			{
 				receiveMessage += "領域２A検知ORマスク：有効 \r\n";
 			}
@@ -5572,8 +5570,8 @@ namespace TP_L
 			receiveMessage = receiveMessage + "下：" + AlarmArea2_D.bottom.ToString("00") + "\r\n\r\n";
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
-			AlarmGetDataArgs2 e2 = new AlarmGetDataArgs2(subCode, sensorNo, eraceFlag, alarmStartX, alarmEndX, alarmStartY, alarmEndY, alarm1Set, alarm2Set, alarmOutFlg, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, x10Flag, AlarmArea1_A, AlarmArea1_B, AlarmArea1_C, AlarmArea1_D, AlarmArea2_A, AlarmArea2_B, AlarmArea2_C, AlarmArea2_D, AlarmAreaOnOffFlg, ChangeRateAlarmOutPut, ChangeRateAlarmOutPut2, ChangeRateFrameTime, PluralsAreaOnOffFlg, AlarmAreaMaskCondition1, AlarmAreaMaskCondition2, AnalogOnOff, AnalogOutputValue);
-			OnAlarmGetDataReceiveEvent2(this, e2);
+			AlarmGetDataArgs2 alarmArgs = new AlarmGetDataArgs2(subCode, sensorNo, eraceFlag, alarmStartX, alarmEndX, alarmStartY, alarmEndY, alarm1Set, alarm2Set, alarmOutFlg, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, x10Flag, AlarmArea1_A, AlarmArea1_B, AlarmArea1_C, AlarmArea1_D, AlarmArea2_A, AlarmArea2_B, AlarmArea2_C, AlarmArea2_D, AlarmAreaOnOffFlg, ChangeRateAlarmOutPut, ChangeRateAlarmOutPut2, ChangeRateFrameTime, PluralsAreaOnOffFlg, AlarmAreaMaskCondition1, AlarmAreaMaskCondition2, AnalogOnOff, AnalogOutputValue);
+			OnAlarmGetDataReceiveEvent2(this, alarmArgs);
 		}
 
 		public void setSecondCommand(byte subCode, byte sensorNo, bool eraceFlag, byte alarmStartX, byte alarmEndX, byte alarmStartY, byte alarmEndY, int alarm1Set, int alarm2Set, bool alarmOutFlg, byte alarmCondition, byte alarmOutStyle, byte alarmImageSaveFlag, byte alarm1Condition, byte alarm2Condition, bool x10Flag)
