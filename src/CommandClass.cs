@@ -2786,7 +2786,7 @@ namespace TP_L
 				sendBytes[9] = 0;
 			}
 			sendBytes[10] = (byte)((offset & 0xFF00) >> 8);
-			sendBytes[11] = (byte)((uint)offset & 0xFFu);
+			sendBytes[11] = (byte)(offset & 0xFF);
 			sendBytes[12] = 0;
 			sendBytes[13] = ampGain;
 			sendBytes[14] = (byte)((thermistorDA & 0xFF00) >> 8);
@@ -2846,9 +2846,9 @@ namespace TP_L
 			sendBytes[12] = alarmStartY;
 			sendBytes[13] = alarmEndY;
 			sendBytes[14] = (byte)((alarm1Set & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)alarm1Set & 0xFFu);
+			sendBytes[15] = (byte)(alarm1Set & 0xFF);
 			sendBytes[16] = (byte)((alarm2Set & 0xFF00) >> 8);
-			sendBytes[17] = (byte)((uint)alarm2Set & 0xFFu);
+			sendBytes[17] = (byte)(alarm2Set & 0xFF);
 			sendBytes[19] = alarmCondition;
 			sendBytes[20] = alarmOutStyle;
 			sendBytes[21] = alarmImageSaveFlag;
@@ -2913,9 +2913,9 @@ namespace TP_L
 			sendBytes[12] = AnalogOutputValue;
 			sendBytes[13] = 0;
 			sendBytes[14] = (byte)((alarm1Set & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)alarm1Set & 0xFFu);
+			sendBytes[15] = (byte)(alarm1Set & 0xFF);
 			sendBytes[16] = (byte)((alarm2Set & 0xFF00) >> 8);
-			sendBytes[17] = (byte)((uint)alarm2Set & 0xFFu);
+			sendBytes[17] = (byte)(alarm2Set & 0xFF);
 			sendBytes[19] = alarmCondition;
 			sendBytes[20] = alarmOutStyle;
 			sendBytes[21] = alarmImageSaveFlag;
@@ -2924,7 +2924,7 @@ namespace TP_L
 			sendBytes[24] = ChangeRateAlarmOutPut1;
 			sendBytes[25] = ChangeRateAlarmOutPut2;
 			sendBytes[26] = (byte)((ChangeRateFrameTime & 0xFF00) >> 8);
-			sendBytes[27] = (byte)((uint)ChangeRateFrameTime & 0xFFu);
+			sendBytes[27] = (byte)(ChangeRateFrameTime & 0xFF);
 			if (alarm1Condition == 0 && alarm2Condition == 0)
 			{
 				sendBytes[18] = 0;
@@ -3010,11 +3010,11 @@ namespace TP_L
 				sendBytes[9] = 0;
 			}
 			sendBytes[10] = (byte)((defectTotalCount & 0xFF00) >> 8);
-			sendBytes[11] = (byte)((uint)defectTotalCount & 0xFFu);
+			sendBytes[11] = (byte)(defectTotalCount & 0xFF);
 			sendBytes[12] = (byte)((defectNo & 0xFF00) >> 8);
-			sendBytes[13] = (byte)((uint)defectNo & 0xFFu);
+			sendBytes[13] = (byte)(defectNo & 0xFF);
 			sendBytes[14] = (byte)((defectCount & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)defectCount & 0xFFu);
+			sendBytes[15] = (byte)(defectCount & 0xFF);
 			for (int i = 0; i < defectData.Length; i++)
 			{
 				sendBytes[16 + i] = defectData[i];
@@ -3054,11 +3054,11 @@ namespace TP_L
 			sendBytes[8] = 0;
 			sendBytes[9] = 0;
 			sendBytes[10] = (byte)((defectTotalCount & 0xFF00) >> 8);
-			sendBytes[11] = (byte)((uint)defectTotalCount & 0xFFu);
+			sendBytes[11] = (byte)(defectTotalCount & 0xFF);
 			sendBytes[12] = (byte)((controlNumber & 0xFF00) >> 8);
-			sendBytes[13] = (byte)((uint)controlNumber & 0xFFu);
+			sendBytes[13] = (byte)(controlNumber & 0xFF);
 			sendBytes[14] = (byte)((defectCount & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)defectCount & 0xFFu);
+			sendBytes[15] = (byte)(defectCount & 0xFF);
 			sendBytes[16] = 128;
 			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
@@ -3145,11 +3145,11 @@ namespace TP_L
 				sendBytes[9] = 0;
 			}
 			sendBytes[10] = (byte)((tableMaxCount & 0xFF00) >> 8);
-			sendBytes[11] = (byte)((uint)tableMaxCount & 0xFFu);
+			sendBytes[11] = (byte)(tableMaxCount & 0xFF);
 			sendBytes[12] = (byte)((controlNumber & 0xFF00) >> 8);
-			sendBytes[13] = (byte)((uint)controlNumber & 0xFFu);
+			sendBytes[13] = (byte)(controlNumber & 0xFF);
 			sendBytes[14] = (byte)((sendDataCount & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)sendDataCount & 0xFFu);
+			sendBytes[15] = (byte)(sendDataCount & 0xFF);
 			for (int i = 0; i < inTable.Length; i++)
 			{
 				sendBytes[16 + i] = inTable[i];
@@ -3189,11 +3189,11 @@ namespace TP_L
 			sendBytes[8] = 0;
 			sendBytes[9] = 0;
 			sendBytes[10] = (byte)((tableMaxCount & 0xFF00) >> 8);
-			sendBytes[11] = (byte)((uint)tableMaxCount & 0xFFu);
+			sendBytes[11] = (byte)(tableMaxCount & 0xFF);
 			sendBytes[12] = (byte)((controlNumber & 0xFF00) >> 8);
-			sendBytes[13] = (byte)((uint)controlNumber & 0xFFu);
+			sendBytes[13] = (byte)(controlNumber & 0xFF);
 			sendBytes[14] = (byte)((sendDataCount & 0xFF00) >> 8);
-			sendBytes[15] = (byte)((uint)sendDataCount & 0xFFu);
+			sendBytes[15] = (byte)(sendDataCount & 0xFF);
 			sendBytes[16] = 128;
 			checksum = sendBytes[0];
 			for (int i = 1; i <= 16; i++)
@@ -4913,9 +4913,9 @@ namespace TP_L
 			screeningParameterSetCommandByteData[10] = ScreeningFlg;
 			screeningParameterSetCommandByteData[11] = sc_ave_frequency;
 			screeningParameterSetCommandByteData[12] = (byte)((sc_WarningTemp & 0xFF00) >> 8);
-			screeningParameterSetCommandByteData[13] = (byte)((uint)sc_WarningTemp & 0xFFu);
+			screeningParameterSetCommandByteData[13] = (byte)(sc_WarningTemp & 0xFF);
 			screeningParameterSetCommandByteData[14] = (byte)((sc_StandardTemp & 0xFF00) >> 8);
-			screeningParameterSetCommandByteData[15] = (byte)((uint)sc_StandardTemp & 0xFFu);
+			screeningParameterSetCommandByteData[15] = (byte)(sc_StandardTemp & 0xFF);
 			screeningParameterSetCommandByteData[16] = sc_MedianTable;
 			screeningParameterSetCommandByteData[17] = sc_Algorithm;
 			screeningParameterSetCommandByteData[18] = sc_FramedataOutputFrequency;
@@ -4927,9 +4927,9 @@ namespace TP_L
 			screeningParameterSetCommandByteData[24] = alarmEndX;
 			screeningParameterSetCommandByteData[25] = alarmEndY;
 			screeningParameterSetCommandByteData[26] = (byte)((sc_H_Cut_Val & 0xFF00) >> 8);
-			screeningParameterSetCommandByteData[27] = (byte)((uint)sc_H_Cut_Val & 0xFFu);
+			screeningParameterSetCommandByteData[27] = (byte)(sc_H_Cut_Val & 0xFF);
 			screeningParameterSetCommandByteData[28] = (byte)((sc_L_Cut_Val & 0xFF00) >> 8);
-			screeningParameterSetCommandByteData[29] = (byte)((uint)sc_L_Cut_Val & 0xFFu);
+			screeningParameterSetCommandByteData[29] = (byte)(sc_L_Cut_Val & 0xFF);
 			screeningParameterSetCommandByteData[30] = 128;
 			checksum = screeningParameterSetCommandByteData[0];
 			for (int i = 1; i <= packetLength - 1; i++)
