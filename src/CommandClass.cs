@@ -2445,20 +2445,20 @@ namespace TP_L
 		{
 			byte subCode = 0;
 			byte sensorNo = 0;
-			byte x10Flag = 0;
 			byte startX = 0;
 			byte endX = 0;
 			byte startY = 0;
+			byte endY = 0;
 			bool onOffFlag = false;
 			receiveMessage += "\r\n\r\n";
 			receiveMessage += "setGetAlarmExtensionCommandReceive\r\n";
 			subCode = receiveBytes[5];
 			sensorNo = receiveBytes[6];
-			x10Flag = receiveBytes[10];
-			startX = receiveBytes[11];
-			endX = receiveBytes[12];
-			startY = receiveBytes[13];
-			if (x10Flag == 49 && startX == 1 && endX == 48 && startY == 1)
+			startX = receiveBytes[10];
+			endX = receiveBytes[11];
+			startY = receiveBytes[12];
+			endY = receiveBytes[13];
+			if (startX == 49 && endX == 1 && startY == 48 && endY == 1)
 			{
 				onOffFlag = false;
 			}
@@ -2468,7 +2468,7 @@ namespace TP_L
 			}
 			ReceiveEventArgs e = new ReceiveEventArgs(receiveMessage);
 			OnReceiveCommandEvent(this, e);
-			AlarmGetDataArgs e2 = new AlarmGetDataArgs(subCode, sensorNo, onOffFlag, x10Flag, startX, endX, startY, 0, 0, false, 0, 0, 0, 0, 0, false);
+			AlarmGetDataArgs e2 = new AlarmGetDataArgs(subCode, sensorNo, onOffFlag, startX, endX, startY, endY, 0, 0, false, 0, 0, 0, 0, 0, false);
 			OnSetGetAlarmExtensionCommandReceiveEvent(this, e2);
 		}
 
