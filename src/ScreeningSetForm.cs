@@ -132,10 +132,10 @@ namespace TP_L
         public ScreeningSetForm()
         {
             this.InitializeComponent();
-            this.alarmSetFormInitialize();
+            this.screeningSetFormInitialize();
         }
 
-        private void alarmSetFormInitialize()
+        private void screeningSetFormInitialize()
         {
             // For tpuFlag 1 and 2 the defaults are 36.5 reference and 38.0 alarm in 0.1 steps, and
             // an alarm area from cell 15,10 to 32,36.
@@ -201,7 +201,7 @@ namespace TP_L
         /// list and starts painting. SensorArrayList must be assigned before the form is shown,
         /// because it is indexed here and by every paint.
         /// </summary>
-        private void AlarmSetForm_Load(object sender, EventArgs e)
+        private void ScreeningSetForm_Load(object sender, EventArgs e)
         {
             this.alarmProgressBar.Value = 0;
             if (TP_L.Properties.Settings.Default.tpuFlag == 1 || TP_L.Properties.Settings.Default.tpuFlag == 2 && frist_flg)
@@ -754,7 +754,7 @@ namespace TP_L
         /// here would otherwise leave it at 1 for the next form. Only a timer that is still enabled
         /// is handled.
         /// </summary>
-        private void AlarmSetForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void ScreeningSetForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.paintTimer.Enabled)
             {
@@ -1611,7 +1611,7 @@ namespace TP_L
         /// <summary>
         /// Switches the count control between the ranges for moving average (3-10), median (5-10)
         /// and moving median (3-10), then loads the count stored for the sensor. It returns while
-        /// no sensor list is set: alarmSetFormInitialize sets AlgorithmComboBox.SelectedIndex from
+        /// no sensor list is set: screeningSetFormInitialize sets AlgorithmComboBox.SelectedIndex from
         /// the constructor, before SensorArrayList has been assigned.
         /// </summary>
         private void AlgorithmComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -3226,8 +3226,8 @@ namespace TP_L
             this.Name = "ScreeningSetForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "偏差警報設定";
-            this.Load += new System.EventHandler(this.AlarmSetForm_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AlarmSetForm_FormClosing);
+            this.Load += new System.EventHandler(this.ScreeningSetForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ScreeningSetForm_FormClosing);
             this.setGroupBox.ResumeLayout(false);
             this.alarmAreaGroupBox.ResumeLayout(false);
             this.alarmAreaGroupBox.PerformLayout();
