@@ -333,8 +333,7 @@ namespace TP_L
             // 572, the same span since -20 x 1.8 + 32 = -4. 2 is Kelvin, 253 to 574. Changing
             // Minimum or Maximum pulls the current Value inside the new range, which raises
             // ValueChanged and the temperature rules.
-            int unitIndex = TP_L.Properties.Settings.Default.softUnit;
-            switch (unitIndex)
+            switch (TP_L.Properties.Settings.Default.softUnit)
             {
                 case 0:
                     this.ScreeningValueUpDown.Maximum = 300;
@@ -549,7 +548,7 @@ namespace TP_L
         /// </summary>
         private void imagePaint(object sender, EventArgs e)
         {
-            int workIndex = 0;
+            int sensorIndex = 0;
             Bitmap bmpImage = null;
             Graphics graphics;
             Pen drawPen;
@@ -581,14 +580,14 @@ namespace TP_L
                     }
                     MethodInvoker methodInvoker = delegate
                     {
-                        workIndex = this.sensorComboBox.SelectedIndex;
+                        sensorIndex = this.sensorComboBox.SelectedIndex;
                     };
                     ControlUtilClass.SafelyOperated(this, methodInvoker);
-                    if (((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp != null)
+                    if (((SensorDataClass)(this.sensorArrayList[sensorIndex])).SensorBmp != null)
                     {
                         // The bitmap is cloned so the rectangles go onto a private copy and the
                         // sensor's SensorBmp stays unmarked for the next frame.
-                        bmpImage = (Bitmap)((SensorDataClass)(this.sensorArrayList[workIndex])).SensorBmp.Clone();
+                        bmpImage = (Bitmap)((SensorDataClass)(this.sensorArrayList[sensorIndex])).SensorBmp.Clone();
                     }
                     else
                     {
@@ -809,7 +808,7 @@ namespace TP_L
 
             subcode = 1;
             eraceFlag = false;
-            alarmOutStyle = (byte)(0x80);    // DI停止
+            alarmOutStyle = 0x80;    // DI停止
 
             setButtunBool(false); // フリーズ
 
@@ -929,7 +928,7 @@ namespace TP_L
 
             subcode = 1;
             eraceFlag = true;
-            alarmOutStyle = (byte)(0x80);    // DI停止
+            alarmOutStyle = 0x80;    // DI停止
 
             setButtunBool(false); // フリーズ
 
@@ -1104,10 +1103,8 @@ namespace TP_L
                 }
 
                 int rotNo = ((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).RotNo;
-                int setstartx = 0; int setstarty = 0;
-                int setendx = 0; int setendy = 0;
                 int xline = 0; int yline = 0;
-                int workByte = 0;
+                int swap = 0;
                 int workStarX = 0;
                 int workStarY = 0;
                 int workEndX = 0;
@@ -1150,29 +1147,24 @@ namespace TP_L
                 // into order.
                 if (workStarX > workEndX)
                 {
-                    workByte = workEndX;
+                    swap = workEndX;
                     workEndX = workStarX;
-                    workStarX = workByte;
+                    workStarX = swap;
                 }
 
                 if (workStarY > workEndY)
                 {
-                    workByte = workEndY;
+                    swap = workEndY;
                     workEndY = workStarY;
-                    workStarY = workByte;
+                    workStarY = swap;
                 }
-
-                setstartx = workStarX;
-                setstarty = workStarY;
-                setendx = workEndX;
-                setendy = workEndY;
 
                 // These writes go through the area ValueChanged handlers, which store them into
                 // the alarm-area fields while the alarm radio button is checked.
-                this.alarmAreaStartXUpDown.Value = setstartx;
-                this.alarmAreaEndXUpDown.Value = setendx;
-                this.alarmAreaStartYUpDown.Value = setstarty;
-                this.alarmAreaEndYUpDown.Value = setendy;
+                this.alarmAreaStartXUpDown.Value = workStarX;
+                this.alarmAreaEndXUpDown.Value = workEndX;
+                this.alarmAreaStartYUpDown.Value = workStarY;
+                this.alarmAreaEndYUpDown.Value = workEndY;
 
                 // Device contact style 1 is the first entry and 2 the second. Unknown codes fall
                 // back to the second entry, the form's default.
@@ -1705,7 +1697,7 @@ namespace TP_L
                     this.Ave_MaxMinLabel.Location = new System.Drawing.Point(135, 98);
                     this.Ave_FrequencyLabel.Text = "使用データ数";
 
-                    int framValue = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_MovingAverageFrequency;
+                    int moveMedianValue = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_MovingAverageFrequency;
                     if (this.Ave_FrequencyUpDown.Value > 10 || this.Ave_FrequencyUpDown.Value < 3)
                     {
                         if (this.Ave_FrequencyUpDown.Value > 10)
@@ -1718,27 +1710,27 @@ namespace TP_L
                         }
                     }
 
-                    if (framValue > 10 || framValue < 3)
+                    if (moveMedianValue > 10 || moveMedianValue < 3)
                     {
-                        if (framValue > 10)
+                        if (moveMedianValue > 10)
                         {
-                            framValue = 10;
+                            moveMedianValue = 10;
                         }
-                        if (framValue < 3)
+                        if (moveMedianValue < 3)
                         {
-                            framValue = 3;
+                            moveMedianValue = 3;
                         }
                     }
                     this.Ave_FrequencyUpDown.Maximum = 10;
                     this.Ave_FrequencyUpDown.Minimum = 3;
-                    this.Ave_FrequencyUpDown.Value = framValue;
+                    this.Ave_FrequencyUpDown.Value = moveMedianValue;
                     break;
                 default:     // 移動平均
                     this.Ave_MaxMinLabel.Text = StringClass.SC_AVE_MAXMIN_LABEL;
                     this.Ave_MaxMinLabel.Location = new System.Drawing.Point(104, 98);
                     this.Ave_FrequencyLabel.Text = StringClass.SC_AVE_FREQUENCY_LABEL;
 
-                    int inval = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_MovingAverageFrequency;
+                    int defaultMoveValue = ((SensorDataClass)this.sensorArrayList[sensorno]).sc_MovingAverageFrequency;
 
                     if (this.Ave_FrequencyUpDown.Value > 10 || this.Ave_FrequencyUpDown.Value < 3)
                     {
@@ -1752,20 +1744,20 @@ namespace TP_L
                         }
                     }
 
-                    if (inval > 10 || inval < 3)
+                    if (defaultMoveValue > 10 || defaultMoveValue < 3)
                     {
-                        if (inval > 10)
+                        if (defaultMoveValue > 10)
                         {
-                            inval = 10;
+                            defaultMoveValue = 10;
                         }
-                        if (inval < 3)
+                        if (defaultMoveValue < 3)
                         {
-                            inval = 3;
+                            defaultMoveValue = 3;
                         }
                     }
                     this.Ave_FrequencyUpDown.Maximum = 10;
                     this.Ave_FrequencyUpDown.Minimum = 3;
-                    this.Ave_FrequencyUpDown.Value = inval;
+                    this.Ave_FrequencyUpDown.Value = defaultMoveValue;
                     break;
             }
         }
@@ -1819,7 +1811,6 @@ namespace TP_L
 
             byte subcode = 0;
             byte sensorNo = 0;
-            bool eraceFlag = false;
             byte alarmStartX = 0;
             byte alarmEndX = 0;
             byte alarmStartY = 0;
@@ -1871,10 +1862,10 @@ namespace TP_L
 
                 subcode = 1;
                 // Subcode 1 is the write form of these commands; the read worker uses subcode 0.
-                command.setGetMeasureTemperatureOffsetCommand(subcode, sensorNo, (double)offsetVal, offsetValCode);
+                command.setGetMeasureTemperatureOffsetCommand(subcode, sensorNo, offsetVal, offsetValCode);
 
                 // Waits for reply 144 and moves the progress bar to 50.
-                if (!commandWait((byte)144, "OffsetValue Set OK!", 50, 0))
+                if (!commandWait((byte)CommandClass.commandCode.setGetMeasureTemeratureOffsetCommandR, "OffsetValue Set OK!", 50, 0))
                 {
                     MethodInvoker methodInvoker2 = delegate
                     {
@@ -1906,19 +1897,18 @@ namespace TP_L
                 switch (this.alarmOutStyleBox.SelectedIndex)
                 {
                     case 0:
-                        alarmOutStyle = (Byte)(1);
+                        alarmOutStyle = 1;
                         break;
                     case 1:
-                        alarmOutStyle = (Byte)(2);
+                        alarmOutStyle = 2;
                         break;
                     default:
-                        alarmOutStyle = (Byte)(2);
+                        alarmOutStyle = 2;
                         break;
                 }
 
                 subcode = 1;
                 sensorNo = (byte)((SensorDataClass)this.sensorArrayList[this.sensorComboBox.SelectedIndex]).SensorNo;
-                eraceFlag = false;
 
                 byte xline = (byte)(((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).SensorTemp.GetLength(0) - 1);
                 byte yline = (byte)(((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).SensorTemp.GetLength(1) - 1);
@@ -2037,7 +2027,7 @@ namespace TP_L
                 //警報画像保存フラグ
                 alarmImageSaveFlag = (byte)(this.alarmImageSaveBox.SelectedIndex);
 
-                sc_OnOff_flg = (byte)(1);
+                sc_OnOff_flg = 1;
                 sc_Ave_frequency = (byte)(this.Ave_FrequencyUpDown.Value);
                 if((sc_Ave_frequency < 1) && (sc_Ave_frequency + 1 > 11)){
                     sc_Ave_frequency = 3;
@@ -2046,22 +2036,22 @@ namespace TP_L
                 switch (this.AlgorithmComboBox.SelectedIndex)
                 {
                     case 0:     // 移動平均
-                        sc_Algorithm = (byte)(1);
+                        sc_Algorithm = 1;
                         sc_Ave_frequency = (byte)(this.Ave_FrequencyUpDown.Value);
                         sc_MedianVal = ((SensorDataClass)this.sensorArrayList[sensorNo]).sc_MedianTableValue;
                         break;
                     case 1:     // メディアン
-                        sc_Algorithm = (byte)(2);
+                        sc_Algorithm = 2;
                         sc_Ave_frequency = ((SensorDataClass)this.sensorArrayList[sensorNo]).sc_MovingAverageFrequency;
                         sc_MedianVal = (byte)(this.Ave_FrequencyUpDown.Value);
                         break;
                     case 2:     //移動メディアン
-                        sc_Algorithm = (byte)(3);
+                        sc_Algorithm = 3;
                         sc_Ave_frequency = (byte)(this.Ave_FrequencyUpDown.Value);
                         sc_MedianVal = ((SensorDataClass)this.sensorArrayList[sensorNo]).sc_MedianTableValue;
                         break;
                     default:     // 移動平均
-                        sc_Algorithm = (byte)(1);
+                        sc_Algorithm = 1;
                         sc_Ave_frequency = 3;
                         sc_MedianVal = 5;
                         break;
@@ -2120,7 +2110,7 @@ namespace TP_L
             // commandWait sends it and waits for reply 174.
             setButtunBool(false); // フリーズ
 
-            if (!commandWait((byte)174, "Auto correct OK!", 100, 0))
+            if (!commandWait((byte)CommandClass.commandCode.setGetScreeningParameterCommandR, "Auto correct OK!", 100, 0))
             {
                 MethodInvoker methodInvoker2 = delegate
                 {
@@ -2225,11 +2215,11 @@ namespace TP_L
                 {
                     // retryCount is copied so the delegate shows the count at this point even if
                     // it runs after retryCount++. The first retry shows "Retry..0".
-                    int readState = retryCount;
+                    int shownRetryCount = retryCount;
 
                     methodInvoker = delegate
                     {
-                        this.alarmMessageTextBox.Text = "Retry.." + readState;
+                        this.alarmMessageTextBox.Text = "Retry.." + shownRetryCount;
                     };
                     ControlUtilClass.SafelyOperated(this, methodInvoker);
                 }
@@ -2248,17 +2238,16 @@ namespace TP_L
             byte sensorNo = 0;
 
             CommandClass command = CommandClass.Instance;
-            subcode = 0;
 
             MethodInvoker methodInvoker;
             byte sc_onoffRead = 1;
             byte ave_frequency = 1;
-            int warningTempLow = 0; //温度警報値
-            int warningTempHigh = 0; //温度警報値
-            byte screeningTable = 1;
-            byte weaponValue = 0;    //アルゴリズム
-            byte frameOut = 2;
-            byte alarmOut = 0;
+            int sc_WarningVal = 0; //温度警報値
+            int sc_StandardVal = 0; //温度警報値
+            byte sc_Algorithm = 1;
+            byte sc_FramedataOutputFrequency = 0;    //アルゴリズム
+            byte sc_alarmOutStyle = 2;
+            byte sc_alarmImageSaveFlag = 0;
             byte sc_Xs = 0;
             byte sc_Ys = 0;
             byte sc_Xe = 0;
@@ -2280,12 +2269,12 @@ namespace TP_L
                 command.SendIPAddress = ((SensorDataClass)(this.sensorArrayList[this.sensorComboBox.SelectedIndex])).SensorIP;
             };
             ControlUtilClass.SafelyOperated(this, methodInvoker);
-            command.SetGetScreeningParameterCommand(subcode, sensorNo, sc_onoffRead, ave_frequency, warningTempLow, warningTempHigh, screeningTable, weaponValue, frameOut,
-                alarmOut, sc_Xs, sc_Xe, sc_Ys,
+            command.SetGetScreeningParameterCommand(subcode, sensorNo, sc_onoffRead, ave_frequency, sc_WarningVal, sc_StandardVal, sc_Algorithm, sc_FramedataOutputFrequency, sc_alarmOutStyle,
+                sc_alarmImageSaveFlag, sc_Xs, sc_Xe, sc_Ys,
                 sc_Ye, sc_MedianVal, sc_TableSaveOnOff,
                 sc_H_Cut_Val, sc_L_Cut_Val);
 
-            if (!commandReadWait((byte)174, "Read OK!", 100, 0))
+            if (!commandReadWait((byte)CommandClass.commandCode.setGetScreeningParameterCommandR, "Read OK!", 100, 0))
             {
                 MethodInvoker methodInvoker2 = delegate
                 {
@@ -2373,10 +2362,10 @@ namespace TP_L
                 }
                 else
                 {
-                    int readState = retryCount;
+                    int shownRetryCount = retryCount;
                     methodInvoker = delegate
                     {
-                        this.alarmMessageTextBox.Text = "Retry.." + readState;
+                        this.alarmMessageTextBox.Text = "Retry.." + shownRetryCount;
                     };
                     ControlUtilClass.SafelyOperated(this, methodInvoker);
                 }
