@@ -2243,9 +2243,9 @@ namespace TP_L
             byte sc_onoffRead = 1;
             byte ave_frequency = 1;
             int sc_WarningVal = 0; //温度警報値
-            int sc_StandardVal = 0; //温度警報値
+            int sc_StandardVal = 0; // 基準温度
             byte sc_Algorithm = 1;
-            byte sc_FramedataOutputFrequency = 0;    //アルゴリズム
+            byte sc_FramedataOutputFrequency = 0;    // 警報データ送信コマンド送出回数
             byte sc_alarmOutStyle = 2;
             byte sc_alarmImageSaveFlag = 0;
             byte sc_Xs = 0;
