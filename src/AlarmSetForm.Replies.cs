@@ -14,18 +14,14 @@ namespace TP_L
             MethodInvoker method = new MethodInvoker(delegate
             {
                 int rotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;//タグでセンサーオブジェクトに格納されているユーザーが設定した回転向きを取得
-                int startX = 0;
-                int startY = 0;
-                int endX = 0;
-                int endY = 0;
                 int maxX = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(0) - 1;
                 int maxY = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(1) - 1;
                 // The device sends 1-based pixel coordinates, so one is subtracted from each to
                 // get 0-based indices into SensorTemp.
-                startX = e.AlarmStartX - 1;
-                startY = e.AlarmStartY - 1;
-                endX = e.AlarmEndX - 1;
-                endY = e.AlarmEndY - 1;
+                int startX = e.AlarmStartX - 1;
+                int startY = e.AlarmStartY - 1;
+                int endX = e.AlarmEndX - 1;
+                int endY = e.AlarmEndY - 1;
                 // The device area is mirrored to match the rotation the user chose for display: 1
                 // mirrors Y, 2 mirrors X, 3 mirrors both, and any other value leaves the area as
                 // sent. With maxX of 9, a start X of 2 becomes 7.
@@ -90,15 +86,15 @@ namespace TP_L
                         case 1:
                             // Fahrenheit is 1.8 times Celsius plus 32, rounded to one decimal. A
                             // raw value of 255 is 25.5 °C and shows as 77.9.
-                            alarm1UpDown.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm1Set) / 10.0)) + 32.0), 1));
-                            alarm2UpDown.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm2Set) / 10.0)) + 32.0), 1));
+                            alarm1UpDown.Value = new decimal(Math.Round(1.8 * (e.Alarm1Set / 10.0) + 32.0, 1));
+                            alarm2UpDown.Value = new decimal(Math.Round(1.8 * (e.Alarm2Set / 10.0) + 32.0, 1));
                             break;
 
                         case 2:
                             // Kelvin is Celsius plus 273.15, rounded to one decimal so it fits the
                             // one-decimal display.
-                            alarm1UpDown.Value = new decimal(Math.Round((double)((((double)e.Alarm1Set) / 10.0) + 273.15), 1));
-                            alarm2UpDown.Value = new decimal(Math.Round((double)((((double)e.Alarm2Set) / 10.0) + 273.15), 1));
+                            alarm1UpDown.Value = new decimal(Math.Round(e.Alarm1Set / 10.0 + 273.15, 1));
+                            alarm2UpDown.Value = new decimal(Math.Round(e.Alarm2Set / 10.0 + 273.15, 1));
                             break;
 
                         // An unknown scale falls back to Celsius.
@@ -119,15 +115,15 @@ namespace TP_L
 
                         case 1:
                             // Whole-degree Fahrenheit is rounded to an integer. 25 °C shows as 77.
-                            alarm1UpDown.Value = new decimal(Math.Round((double)((1.8 * e.Alarm1Set) + 32.0), 0));
-                            alarm2UpDown.Value = new decimal(Math.Round((double)((1.8 * e.Alarm2Set) + 32.0), 0));
+                            alarm1UpDown.Value = new decimal(Math.Round(1.8 * e.Alarm1Set + 32.0, 0));
+                            alarm2UpDown.Value = new decimal(Math.Round(1.8 * e.Alarm2Set + 32.0, 0));
                             break;
 
                         case 2:
                             // Whole-degree Kelvin is rounded to an integer, so the .15 part is
                             // dropped.
-                            alarm1UpDown.Value = new decimal(Math.Round((double)(((double)e.Alarm1Set) + 273.15), 0));
-                            alarm2UpDown.Value = new decimal(Math.Round((double)(((double)e.Alarm2Set) + 273.15), 0));
+                            alarm1UpDown.Value = new decimal(Math.Round(e.Alarm1Set + 273.15, 0));
+                            alarm2UpDown.Value = new decimal(Math.Round(e.Alarm2Set + 273.15, 0));
                             break;
 
                         default:
@@ -268,18 +264,14 @@ namespace TP_L
                 bool alarm1RateFlag = false;
                 bool alarm2RateFlag = false;
                 int rotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;//タグでセンサーオブジェクトに格納されているユーザーが設定した回転向きを取得
-                int startX = 0;
-                int startY = 0;
-                int endX = 0;
-                int endY = 0;
                 int maxX = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(0) - 1;
                 int maxY = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(1) - 1;
                 // AlarmArea1_A carries 1-based edges, so one is subtracted from each to get
                 // 0-based pixel indices.
-                startX = e.AlarmArea1_A.left - 1;
-                startY = e.AlarmArea1_A.top - 1;
-                endX = e.AlarmArea1_A.right - 1;
-                endY = e.AlarmArea1_A.bottom - 1;
+                int startX = e.AlarmArea1_A.left - 1;
+                int startY = e.AlarmArea1_A.top - 1;
+                int endX = e.AlarmArea1_A.right - 1;
+                int endY = e.AlarmArea1_A.bottom - 1;
                 // A left or top of zero or less would become -1 after the 1-based to 0-based step,
                 // so it is forced to 0 instead.
                 if (e.AlarmArea1_A.left <= 0)
@@ -538,38 +530,38 @@ namespace TP_L
                         case 1:
                             if (!alarm1RateFlag)
                             {
-                                alarm1UpDown.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm1Set) / 10.0)) + 32.0), 1));
+                                alarm1UpDown.Value = new decimal(Math.Round(1.8 * (e.Alarm1Set / 10.0) + 32.0, 1));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm1Set) / 10.0)) + 32.0), 1));
+                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round(1.8 * (e.Alarm1Set / 10.0) + 32.0, 1));
                             }
                             if (!alarm2RateFlag)
                             {
-                                alarm2UpDown.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm2Set) / 10.0)) + 32.0), 1));
+                                alarm2UpDown.Value = new decimal(Math.Round(1.8 * (e.Alarm2Set / 10.0) + 32.0, 1));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round((double)((1.8 * (((double)e.Alarm2Set) / 10.0)) + 32.0), 1));
+                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round(1.8 * (e.Alarm2Set / 10.0) + 32.0, 1));
                             }
                             break;
 
                         case 2:
                             if (!alarm1RateFlag)
                             {
-                                alarm1UpDown.Value = new decimal(Math.Round((double)((((double)e.Alarm1Set) / 10.0) + 273.15), 1));
+                                alarm1UpDown.Value = new decimal(Math.Round(e.Alarm1Set / 10.0 + 273.15, 1));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round((double)((((double)e.Alarm1Set) / 10.0) + 273.15), 1));
+                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round(e.Alarm1Set / 10.0 + 273.15, 1));
                             }
                             if (!alarm2RateFlag)
                             {
-                                alarm2UpDown.Value = new decimal(Math.Round((double)((((double)e.Alarm2Set) / 10.0) + 273.15), 1));
+                                alarm2UpDown.Value = new decimal(Math.Round(e.Alarm2Set / 10.0 + 273.15, 1));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round((double)((((double)e.Alarm2Set) / 10.0) + 273.15), 1));
+                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round(e.Alarm2Set / 10.0 + 273.15, 1));
                             }
                             break;
 
@@ -619,38 +611,38 @@ namespace TP_L
                         case 1:
                             if (!alarm1RateFlag)
                             {
-                                alarm1UpDown.Value = new decimal(Math.Round((double)((1.8 * e.Alarm1Set) + 32.0), 0));
+                                alarm1UpDown.Value = new decimal(Math.Round(1.8 * e.Alarm1Set + 32.0, 0));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round((double)((1.8 * e.Alarm1Set) + 32.0), 0));
+                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round(1.8 * e.Alarm1Set + 32.0, 0));
                             }
                             if (!alarm2RateFlag)
                             {
-                                alarm2UpDown.Value = new decimal(Math.Round((double)((1.8 * e.Alarm2Set) + 32.0), 0));
+                                alarm2UpDown.Value = new decimal(Math.Round(1.8 * e.Alarm2Set + 32.0, 0));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round((double)((1.8 * e.Alarm2Set) + 32.0), 0));
+                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round(1.8 * e.Alarm2Set + 32.0, 0));
                             }
                             break;
 
                         case 2:
                             if (!alarm1RateFlag)
                             {
-                                alarm1UpDown.Value = new decimal(Math.Round((double)(e.Alarm1Set + 273.15), 0));
+                                alarm1UpDown.Value = new decimal(Math.Round(e.Alarm1Set + 273.15, 0));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round((double)(e.Alarm1Set + 273.15), 0));
+                                UpD_ChangeRateAlarm1Val.Value = new decimal(Math.Round(e.Alarm1Set + 273.15, 0));
                             }
                             if (!alarm2RateFlag)
                             {
-                                alarm2UpDown.Value = new decimal(Math.Round((double)(e.Alarm2Set + 273.15), 0));
+                                alarm2UpDown.Value = new decimal(Math.Round(e.Alarm2Set + 273.15, 0));
                             }
                             else
                             {
-                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round((double)(e.Alarm2Set + 273.15), 0));
+                                UpD_ChangeRateAlarm2Val.Value = new decimal(Math.Round(e.Alarm2Set + 273.15, 0));
                             }
                             break;
 
@@ -722,16 +714,12 @@ namespace TP_L
             MethodInvoker method = new MethodInvoker(delegate
             {
                 int rotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;//タグでセンサーオブジェクトに格納されているユーザーが設定した回転向きを取得
-                int startX = 0;
-                int startY = 0;
-                int endX = 0;
-                int endY = 0;
                 int maxX = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(0) - 1;
                 int maxY = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(1) - 1;
-                startX = e.AlarmStartX - 1;
-                startY = e.AlarmStartY - 1;
-                endX = e.AlarmEndX - 1;
-                endY = e.AlarmEndY - 1;
+                int startX = e.AlarmStartX - 1;
+                int startY = e.AlarmStartY - 1;
+                int endX = e.AlarmEndX - 1;
+                int endY = e.AlarmEndY - 1;
                 // When exclusion is enabled, both radio buttons appear and the alarm-area button
                 // is checked, so editing starts on the alarm area. When it is disabled, the
                 // buttons are hidden, but the alarm-area button is still checked so that the
@@ -807,8 +795,8 @@ namespace TP_L
         /// </summary>
         private void alarmImageCheckButton_Click(object sender, EventArgs e)
         {
-            CommandClass instance = CommandClass.Instance;
-            instance.SendIPAddress = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorIP;
+            CommandClass command = CommandClass.Instance;
+            command.SendIPAddress = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorIP;
             byte sensorNo = (byte)((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorNo;//タグでセンサーオブジェクトに格納されているシリアルNOを取得
             // Both flags are cleared before the capture request is sent.
             alarmStartFlag = false;
@@ -816,7 +804,7 @@ namespace TP_L
             // On a serial link, polling is local: the timer's current state is saved in
             // FrameDataRequestTimerStatus so it can be restored later, and then the timer is
             // stopped.
-            if (instance.SerialFlag)
+            if (command.SerialFlag)
             {
                 ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimerStatus = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimer.Enabled;
                 ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimer.Enabled = false;
@@ -825,18 +813,18 @@ namespace TP_L
             {
                 // On a network link, the disable command is queued and sent three times, 100 ms
                 // apart. This blocks the calling thread for about 200 ms.
-                instance.dataRequestEnableDisableCommand(false, sensorNo);
-                instance.dataRequestSendMethod();
+                command.dataRequestEnableDisableCommand(false, sensorNo);
+                command.dataRequestSendMethod();
                 System.Threading.Thread.Sleep(100);
-                instance.dataRequestSendMethod();
+                command.dataRequestSendMethod();
                 System.Threading.Thread.Sleep(100);
-                instance.dataRequestSendMethod();
+                command.dataRequestSendMethod();
             }
             // The controls are locked before the request is sent so the user cannot start another
             // command while the capture is in progress.
             this.setButtunBool(false);
-            instance.getCaptureVDataRequestCommand(sensorNo, 0, false);
-            instance.alarmSendMethod();
+            command.getCaptureVDataRequestCommand(sensorNo, 0, false);
+            command.alarmSendMethod();
         }
 
         /// <summary>
