@@ -131,7 +131,7 @@ namespace TP_L
 
             command.setGetALARMInformationCommand(0, sensorNo, false, 0, 0, 0, 0, 0, 0, false, 0, 0, 0, 0, 0, false);
             // Command 240 is the alarm information reply, and 144 below is the offset reply.
-            if (!commandAlarmReadWait(240, "AlarmValue Read OK!", 50, 0))
+            if (!commandAlarmReadWait((byte)CommandClass.commandCode.setGetALARMInformationCommandR, "AlarmValue Read OK!", 50, 0))
             {
                 invoker = new MethodInvoker(() =>
                 {
@@ -147,7 +147,7 @@ namespace TP_L
             Thread.Sleep(100);
 
             command.setGetMeasureTemperatureOffsetCommand(0, sensorNo, 0d, 0);
-            if (!commandAlarmReadWait(144, "OffsetValue Read OK!", 100, 0))
+            if (!commandAlarmReadWait((byte)CommandClass.commandCode.setGetMeasureTemeratureOffsetCommandR, "OffsetValue Read OK!", 100, 0))
             {
                 invoker = new MethodInvoker(() =>
                 {
@@ -188,7 +188,7 @@ namespace TP_L
                         command.ReceiveFlag[commandNo] = false;
                         invoker = new MethodInvoker(() =>
                         {
-                            if (commandNo == 144)
+                            if (commandNo == (byte)CommandClass.commandCode.setGetMeasureTemeratureOffsetCommandR)
                             {
                                 // This is set inside the UI delegate, so the control is written on
                                 // the UI thread.

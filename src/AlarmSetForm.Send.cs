@@ -69,7 +69,7 @@ namespace TP_L
             if (exAreaRadioButton.Checked == true)
             {
                 //合成エリアを重複しない値へ補正する
-                alarmAreaEndYUpDown.Value = (Decimal)exAreaEndY;
+                alarmAreaEndYUpDown.Value = exAreaEndY;
             }
 
             alarmAreaEndYUpDown.ValueChanged += new EventHandler(alarmAreaEndYUpDown_ValueChanged);
@@ -183,17 +183,17 @@ namespace TP_L
             // The area is chosen by AreaRadioButton, so one handler serves both radio buttons.
             if (AreaRadioButton.Checked == true)
             {
-                alarmAreaStartXUpDown.Value = (Decimal)alarmAreaStartX;
-                alarmAreaStartYUpDown.Value = (Decimal)alarmAreaStartY;
-                alarmAreaEndXUpDown.Value = (Decimal)alarmAreaEndX;
-                alarmAreaEndYUpDown.Value = (Decimal)alarmAreaEndY;
+                alarmAreaStartXUpDown.Value = alarmAreaStartX;
+                alarmAreaStartYUpDown.Value = alarmAreaStartY;
+                alarmAreaEndXUpDown.Value = alarmAreaEndX;
+                alarmAreaEndYUpDown.Value = alarmAreaEndY;
             }
             else
             {
-                alarmAreaStartXUpDown.Value = (Decimal)exAreaStartX;
-                alarmAreaStartYUpDown.Value = (Decimal)exAreaStartY;
-                alarmAreaEndXUpDown.Value = (Decimal)exAreaEndX;
-                alarmAreaEndYUpDown.Value = (Decimal)exAreaEndY;
+                alarmAreaStartXUpDown.Value = exAreaStartX;
+                alarmAreaStartYUpDown.Value = exAreaStartY;
+                alarmAreaEndXUpDown.Value = exAreaEndX;
+                alarmAreaEndYUpDown.Value = exAreaEndY;
             }
         }
 
@@ -208,10 +208,8 @@ namespace TP_L
         private int AlarmSetVerRead(int SensorNo, ref CommandClass cc)
         {
             //戻り値の初期処理
-            int ret = 0;
-
             // Failure is assumed until a reply arrives.
-            ret = 1;
+            int ret = 1;
             //ソケットを取ってきてデータを送信
             cc.getFairmwareRevision((byte)SensorNo);
 
@@ -375,8 +373,8 @@ namespace TP_L
                 // The area is mirrored to match the sensor's orientation. With 1 the rows flip,
                 // with 2 the columns flip, with 3 both flip. For example, with an 8-row array
                 // (workYMax 7), row 2 becomes 5.
-                int RotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;
-                switch (RotNo)
+                int rotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;
+                switch (rotNo)
                 {
                     case 1:
                         workAlarmYMin = (byte)(workYMax - workAlarmYMin);
@@ -457,8 +455,8 @@ namespace TP_L
                         case 1://degF(℉)
                             // °F to tenths of °C. 100 °F gives (100-32)*5/9*10 = 377.8, which
                             // rounds to 378.
-                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - (double)32) * (5.0 / 9.0) * 10);
-                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - (double)32) * (5.0 / 9.0) * 10);
+                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 32.0) * (5.0 / 9.0) * 10);
+                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 32.0) * (5.0 / 9.0) * 10);
                             break;
                         case 2:
                             //ケルビン
@@ -479,8 +477,8 @@ namespace TP_L
                             alarm2 = (int)(alarm2UpDown.Value);
                             break;
                         case 1://degF(℉)
-                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - (double)32) * (5.0 / 9.0));
-                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - (double)32) * (5.0 / 9.0));
+                            alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 32.0) * (5.0 / 9.0));
+                            alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 32.0) * (5.0 / 9.0));
                             break;
                         case 2:
                             //ケルビン
@@ -632,7 +630,7 @@ namespace TP_L
                                 alarm1 = (int)(UpD_ChangeRateAlarm1Val.Value * changeRateScale);
                                 break;
                             case 1://degF(℉)
-                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - (double)32) * (5.0 / 9.0) * changeRateScale);
+                                alarm1 = (int)Math.Round(((double)UpD_ChangeRateAlarm1Val.Value - 32.0) * (5.0 / 9.0) * changeRateScale);
                                 break;
                             case 2:
                                 //ケルビン
@@ -651,7 +649,7 @@ namespace TP_L
                                 alarm2 = (int)(UpD_ChangeRateAlarm2Val.Value * changeRateScale);
                                 break;
                             case 1://degF(℉)
-                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - (double)32) * (5.0 / 9.0) * changeRateScale);
+                                alarm2 = (int)Math.Round(((double)UpD_ChangeRateAlarm2Val.Value - 32.0) * (5.0 / 9.0) * changeRateScale);
                                 break;
                             case 2:
                                 //ケルビン
@@ -681,9 +679,8 @@ namespace TP_L
                     {
                         ChangeRateAlarm2AREA = 1;//平均値
                     }
-                    int ChangeRateAlarmValidTime = 0;
                     // The frame time is multiplied by 6. An entry of 5 is sent as 30.
-                    ChangeRateAlarmValidTime = (int)nUD_ChangeRateAlarm_FrametimeVal1.Value * 6;
+                    int ChangeRateAlarmValidTime = (int)nUD_ChangeRateAlarm_FrametimeVal1.Value * 6;
                     byte ChangeRateAlarmDeviationEnable = 0;
                     byte ChangeRateAlarmDeviation = 0;
 
@@ -728,23 +725,23 @@ namespace TP_L
 
             CommandClass cc = CommandClass.Instance;
 
-            int selectedIndex = 0;
+            int sensorIndex = 0;
 
 
-            MethodInvoker AlarmSetbackGround_P1 = new MethodInvoker
+            MethodInvoker readSensorIndex = new MethodInvoker
                 (
                 delegate()
                 {
-                    selectedIndex = sensorComboBox.SelectedIndex;
+                    sensorIndex = sensorComboBox.SelectedIndex;
                 }
                 );
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P1);
+            ControlUtilClass.SafelyOperated(this, readSensorIndex);
 
             // sensorArrayList is indexed with the selection read through SafelyOperated just
             // above, not read directly.
-            SensorDataClass sdc = (SensorDataClass)sensorArrayList[selectedIndex];
+            SensorDataClass sensor = (SensorDataClass)sensorArrayList[sensorIndex];
 
-            byte sensorNo = (byte)sdc.SensorNo;
+            byte sensorNo = (byte)sensor.SensorNo;
             byte alarmCommand = 0;
             bool workValidFlag = false;
 
@@ -780,22 +777,22 @@ namespace TP_L
             //alarmAreaEndYUpDown_ValueChanged()を経由させない合成エリアを重複させないための処理
             if ((exclusionMenuItem.Checked) == true)
             {
-                MethodInvoker AlarmSetbackGround_Area = delegate() { AreaRadioButton.Checked = true; };
-                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_Area);
+                MethodInvoker selectAlarmArea = delegate() { AreaRadioButton.Checked = true; };
+                ControlUtilClass.SafelyOperated(this, selectAlarmArea);
             }
             //alarmAreaEndYUpDown_ValueChanged()を経由させない合成エリアを重複させないための処理
 
-            int selectIndex = 0;
-            MethodInvoker AlarmSetbackGround_P8 = new MethodInvoker
+            int outStyleIndex = 0;
+            MethodInvoker readOutStyleIndex = new MethodInvoker
                 (
                 delegate()
                 {
-                    selectIndex = alarmOutStyleBox.SelectedIndex;
+                    outStyleIndex = alarmOutStyleBox.SelectedIndex;
                 }
                 );
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P8);
+            ControlUtilClass.SafelyOperated(this, readOutStyleIndex);
 
-            switch (selectIndex)
+            switch (outStyleIndex)
             {
                 case 0:
                     alarmOutStyle = 5;
@@ -822,19 +819,19 @@ namespace TP_L
             byte workXMax = 0;
             byte workYMax = 0;
 
-            int RotNo = 0;
-            MethodInvoker AlarmSetbackGround_P5 = new MethodInvoker
+            int rotNo = 0;
+            MethodInvoker readSensorLayout = new MethodInvoker
                 (
                 delegate()
                 {
                     workXMax = (byte)(((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(0) - 1);
                     workYMax = (byte)(((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(1) - 1);
-                    RotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;
+                    rotNo = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;
                 }
                 );
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P5);
+            ControlUtilClass.SafelyOperated(this, readSensorLayout);
 
-            switch (RotNo)
+            switch (rotNo)
             {
                 case 1:
                     workAlarmYMin = (byte)(workYMax - workAlarmYMin);
@@ -902,26 +899,26 @@ namespace TP_L
 
             if (Settings.Default.tpuFlag == 1 || Settings.Default.tpuFlag == 2)
             {
-                int CurrentTempScaleType = 0;
-                MethodInvoker AlarmSetbackGround_P2 = new MethodInvoker
+                int tempScaleType = 0;
+                MethodInvoker readTempScaleType = new MethodInvoker
                     (
                     delegate()
                     {
-                        CurrentTempScaleType = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType;
+                        tempScaleType = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType;
                     }
                     );
-                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P2);
+                ControlUtilClass.SafelyOperated(this, readTempScaleType);
 
                 //アラームはワンランク上の情報
-                switch (CurrentTempScaleType)
+                switch (tempScaleType)
                 {
                     case 0://degC℃（摂氏）
                         alarm1 = (int)(alarm1UpDown.Value * 10);
                         alarm2 = (int)(alarm2UpDown.Value * 10);
                         break;
                     case 1://degF(℉)
-                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - (double)32) * (5.0 / 9.0) * 10);
-                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - (double)32) * (5.0 / 9.0) * 10);
+                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 32.0) * (5.0 / 9.0) * 10);
+                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 32.0) * (5.0 / 9.0) * 10);
                         break;
                     case 2:
                         //ケルビン
@@ -934,26 +931,26 @@ namespace TP_L
             }
             else
             {
-                int CurrentTempScaleType = 0;
-                MethodInvoker AlarmSetbackGround_P3 = new MethodInvoker
+                int tempScaleType = 0;
+                MethodInvoker readTempScaleType = new MethodInvoker
                     (
                     delegate()
                     {
-                        CurrentTempScaleType = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType;
+                        tempScaleType = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType;
                     }
                     );
-                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P3);
+                ControlUtilClass.SafelyOperated(this, readTempScaleType);
 
                 //アラームはワンランク上の情報
-                switch (CurrentTempScaleType)
+                switch (tempScaleType)
                 {
                     case 0://degC℃（摂氏）
                         alarm1 = (int)(alarm1UpDown.Value);
                         alarm2 = (int)(alarm2UpDown.Value);
                         break;
                     case 1://degF(℉)
-                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - (double)32) * (5.0 / 9.0));
-                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - (double)32) * (5.0 / 9.0));
+                        alarm1 = (int)Math.Round(((double)alarm1UpDown.Value - 32.0) * (5.0 / 9.0));
+                        alarm2 = (int)Math.Round(((double)alarm2UpDown.Value - 32.0) * (5.0 / 9.0));
                         break;
                     case 2:
                         //ケルビン
@@ -965,7 +962,7 @@ namespace TP_L
                 }
             }
 
-            MethodInvoker AlarmSetbackGround_P4 = new MethodInvoker
+            MethodInvoker readAlarmChoices = new MethodInvoker
                 (
                 delegate()
                 {
@@ -1014,17 +1011,17 @@ namespace TP_L
                     }
                 }
                 );
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P4);
+            ControlUtilClass.SafelyOperated(this, readAlarmChoices);
 
-            cc.SendIPAddress = sdc.SensorIP;
-            MethodInvoker AlarmSetbackGround_P6 = new MethodInvoker
+            cc.SendIPAddress = sensor.SensorIP;
+            MethodInvoker showSendingMessage = new MethodInvoker
                 (
                 delegate()
                 {
                     alarmMessageTextBox.Text = "Set Table Comand....";
                 }
                 );
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P6);
+            ControlUtilClass.SafelyOperated(this, showSendingMessage);
 
 
             // This path always uses the legacy command; its tenths flag follows tpuFlag like the
@@ -1032,41 +1029,40 @@ namespace TP_L
             cc.setGetALARMInformationCommand(alarmCommand, sensorNo, workValidFlag, alarmXMin, alarmXMax, alarmYMin, alarmYMax, alarm1, alarm2, alarmOutFlag, alarmCondition, alarmOutStyle, alarmImageSaveFlag, alarm1Condition, alarm2Condition, Settings.Default.tpuFlag == 1 || Settings.Default.tpuFlag == 2);
 
             //通信待ち時間---------------------------
-            if (!commandWait(240, "AlarmValue SET OK!", 50,0))
+            if (!commandWait((byte)CommandClass.commandCode.setGetALARMInformationCommandR, "AlarmValue SET OK!", 50,0))
             {
                 //コマンド受信なかったらタイムアウト時は↓
-                MethodInvoker AlarmSetbackGround_P7_1 = new MethodInvoker
+                MethodInvoker resetProgress = new MethodInvoker
                     (
                     delegate()
                     {
                         alarmProgressBar.Value = 0;
                     }
                     );
-                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P7_1);
+                ControlUtilClass.SafelyOperated(this, resetProgress);
                 return;//シリアル通信の処置を返す部分
             }
             setButtunBool(false);
             // A short pause before the offset command follows the alarm send.
             System.Threading.Thread.Sleep(100);
 
-            double offsetValue = 0;
             byte commandFlag = 0;
-            offsetValue = (double)offsetUpDown.Value;
+            double offsetValue = (double)offsetUpDown.Value;
             cc.setGetMeasureTemperatureOffsetCommand(1, sensorNo, offsetValue, commandFlag);
-            if (!commandWait(144, "OffsetValue SET OK!", 100,0))
+            if (!commandWait((byte)CommandClass.commandCode.setGetMeasureTemeratureOffsetCommandR, "OffsetValue SET OK!", 100,0))
             {
                 //コマンド受信なかったらタイムアウト時は↓
-                MethodInvoker AlarmSetbackGround_P7_2 = new MethodInvoker
+                MethodInvoker resetProgress = new MethodInvoker
                     (
                     delegate()
                     {
                         alarmProgressBar.Value = 0;
                     }
                     );
-                ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P7_2);
+                ControlUtilClass.SafelyOperated(this, resetProgress);
                 return;//シリアル通信の処置を返す部分
             }
-            MethodInvoker AlarmSetbackGround_P7 = new MethodInvoker
+            MethodInvoker showAllSetOk = new MethodInvoker
                 (
                 delegate()
                 {
@@ -1083,7 +1079,7 @@ namespace TP_L
                         formClose();
                     }
                 });
-            ControlUtilClass.SafelyOperated(this, AlarmSetbackGround_P7);
+            ControlUtilClass.SafelyOperated(this, showAllSetOk);
         }
     }
 }
