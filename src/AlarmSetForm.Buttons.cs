@@ -113,7 +113,7 @@ namespace TP_L
                 }
                 else
                 {
-                    CommandClass.RECT tmp_area = new CommandClass.RECT();
+                    CommandClass.RECT emptyArea = new CommandClass.RECT();
                     byte alarmTempUpLimit1Status = 0;
                     byte alarmTempUpLimit2Status = 0;
                     byte alarmTempUpLimitGroup = 0;
@@ -135,7 +135,7 @@ namespace TP_L
                         alarmTempUpLimit2, relayPolarityFlag, alarmCondition,
                         alarmOut, alarmImage, alarm1Out, alarm2Out,
                         false,
-                        tmp_area, tmp_area, tmp_area, tmp_area, tmp_area, tmp_area, tmp_area, tmp_area,
+                        emptyArea, emptyArea, emptyArea, emptyArea, emptyArea, emptyArea, emptyArea, emptyArea,
                         alarmTempUpLimit1Status,
                         alarmTempUpLimit2Status,
                         alarmTempUpLimitGroup,
@@ -277,10 +277,9 @@ namespace TP_L
                     AreaRadioButton.Checked = true;
                 }
 
-                int tmp = alarmOutStyleBox.SelectedIndex;
                 // Maps the output style index 0 through 4 to its wire code. Any other index,
                 // including -1, leaves field 13 at 0.
-                switch (tmp)
+                switch (alarmOutStyleBox.SelectedIndex)
                 {
                     case 0:
                         command_filed_13 = 0x05;
@@ -308,11 +307,10 @@ namespace TP_L
                 // gives sensor_max_x = 15.
                 byte sensor_max_x = (byte)(((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(0) - 1);
                 byte sensor_max_y = (byte)(((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorTemp.GetLength(1) - 1);
-                tmp = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo;
                 // Coordinates are mirrored into the sensor's own orientation. RotNo 1 flips
                 // vertically, 2 flips horizontally, and 3 flips both; any other value leaves them
                 // unchanged. With sensor_max_y = 15, a start Y of 2 becomes 13.
-                switch (tmp)
+                switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo)
                 {
                     case 1:
                         changeAreaStartY = (byte)(sensor_max_y - changeAreaStartY);		//上下反転だけ
@@ -545,7 +543,7 @@ namespace TP_L
                     alarmTempUpLimit1Edge.top = command_filed_5;
                     alarmTempUpLimit1Edge.bottom = command_filed_6;
 
-                    byte frame_flg = (byte)17;
+                    byte frame_flg = 17;
                     int changeRateScale = (Properties.Settings.Default.tpuFlag == 1 || Properties.Settings.Default.tpuFlag == 2) ? 10 : 1;
 
                     //変更率設定
@@ -611,10 +609,9 @@ namespace TP_L
                     }
 
                     //警報判定回数
-                    Int32 alarm_frameTime = 0;
                     // The frame count entered in the control is multiplied by 6 before sending: an
                     // entry of 5 is sent as 30.
-                    alarm_frameTime = (int)this.nUD_ChangeRateAlarm_FrametimeVal1.Value * 6;
+                    Int32 alarm_frameTime = (int)this.nUD_ChangeRateAlarm_FrametimeVal1.Value * 6;
 
                     //0設定が必要なパラメーター
                     byte collension4 = 0;
@@ -796,7 +793,7 @@ namespace TP_L
         {
             int workIndex = 0;
             Bitmap image = null;
-            Graphics grr;
+            Graphics graphics;
             Pen pen;
             float width = 0.0f;
             float height = 0.0f;
@@ -825,12 +822,12 @@ namespace TP_L
 
                     // SelectedIndex is read through ControlUtilClass.SafelyOperated, since this method
                     // reads a control and may be called off the UI thread.
-                    MethodInvoker _close = delegate
+                    MethodInvoker readSelectedIndex = delegate
                     {
                         workIndex = sensorComboBox.SelectedIndex;
                     };
 
-                    ControlUtilClass.SafelyOperated(this, _close);
+                    ControlUtilClass.SafelyOperated(this, readSelectedIndex);
 
                     if (((SensorDataClass)sensorArrayList[workIndex]).SensorBmp != null)
                     {
@@ -845,7 +842,7 @@ namespace TP_L
 
                     if (alarmAreaGroupBox.Enabled)
                     {
-                        grr = Graphics.FromImage(image);
+                        graphics = Graphics.FromImage(image);
 
                         pen = Pens.Black;
                         pen2 = Pens.Black;
@@ -942,13 +939,13 @@ namespace TP_L
                             height = 1;
                         }
 
-                        grr.DrawRectangle(pen, startX, startY, width, height);
+                        graphics.DrawRectangle(pen, startX, startY, width, height);
 
                         if (exclusionMenuItem.Checked)
                         {
-                            grr.DrawRectangle(pen2, exStartX, exStartY, exWidth, exHeight);
+                            graphics.DrawRectangle(pen2, exStartX, exStartY, exWidth, exHeight);
                         }
-                        grr.Dispose();
+                        graphics.Dispose();
                     }
 
                     // The picture box is set on the UI thread, and the image it showed before is
@@ -991,7 +988,7 @@ namespace TP_L
                 return;
             }
 
-            MethodInvoker _close = delegate
+            MethodInvoker handleReply = delegate
             {
                 alarmMessageTextBox.Text = e.eventData;
 
@@ -1077,7 +1074,7 @@ namespace TP_L
                 }
             };
 
-            ControlUtilClass.SafelyOperated(this, _close);
+            ControlUtilClass.SafelyOperated(this, handleReply);
         }
 
         /// <summary>
