@@ -285,13 +285,13 @@ namespace TP_L
                 // An end coordinate at or below zero, or past the last cell, is replaced by that
                 // cell, so a missing or oversized right or bottom edge becomes the full extent of
                 // the area.
-                if ((e.AlarmArea1_A.right <= 0) || (e.AlarmArea1_A.right > 0x2f))
+                if ((e.AlarmArea1_A.right <= 0) || (e.AlarmArea1_A.right > SensorDataClass.XSIZE - 1))
                 {
-                    endX = 0x2f;
+                    endX = SensorDataClass.XSIZE - 1;
                 }
-                if ((e.AlarmArea1_A.bottom <= 0) || (e.AlarmArea1_A.bottom > 0x2e))
+                if ((e.AlarmArea1_A.bottom <= 0) || (e.AlarmArea1_A.bottom > SensorDataClass.YSIZE - 1))
                 {
-                    endY = 0x2e;
+                    endY = SensorDataClass.YSIZE - 1;
                 }
                 switch (rotNo)//タグでセンサーオブジェクトに格納されているユーザーが設定した回転向きを取得
                 {
