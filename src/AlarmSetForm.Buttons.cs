@@ -804,10 +804,10 @@ namespace TP_L
             Pen pen2;
             float exWidth = 0.0f;
             float exHeight = 0.0f;
-            float exStartX = 0.0f;
-            float exStartY = 0.0f;
-            float exEndX = 0.0f;
-            float exEndY = 0.0f;
+            float exDrawStartX = 0.0f;
+            float exDrawStartY = 0.0f;
+            float exDrawEndX = 0.0f;
+            float exDrawEndY = 0.0f;
 
             // syncPoint allows only one paint at a time: if a paint is already running, this call
             // returns without drawing, and every exit path resets syncPoint to 0.
@@ -889,28 +889,28 @@ namespace TP_L
                         {
                             if (exAreaStartX > exAreaEndX)
                             {
-                                exStartX = exAreaEndX;
-                                exEndX = exAreaStartX;
+                                exDrawStartX = exAreaEndX;
+                                exDrawEndX = exAreaStartX;
                             }
                             else
                             {
-                                exStartX = exAreaStartX;
-                                exEndX = exAreaEndX;
+                                exDrawStartX = exAreaStartX;
+                                exDrawEndX = exAreaEndX;
                             }
 
                             if (exAreaStartY > exAreaEndY)
                             {
-                                exStartY = exAreaEndY;
-                                exEndY = exAreaStartY;
+                                exDrawStartY = exAreaEndY;
+                                exDrawEndY = exAreaStartY;
                             }
                             else
                             {
-                                exStartY = exAreaStartY;
-                                exEndY = exAreaEndY;
+                                exDrawStartY = exAreaStartY;
+                                exDrawEndY = exAreaEndY;
                             }
 
-                            exWidth = Math.Abs(exEndX - exStartX);
-                            exHeight = Math.Abs(exEndY - exStartY);
+                            exWidth = Math.Abs(exDrawEndX - exDrawStartX);
+                            exHeight = Math.Abs(exDrawEndY - exDrawStartY);
 
                             // A zero width or height is raised to 1 so that a single-point area still
                             // shows up as a frame.
@@ -943,7 +943,7 @@ namespace TP_L
 
                         if (exclusionMenuItem.Checked)
                         {
-                            graphics.DrawRectangle(pen2, exStartX, exStartY, exWidth, exHeight);
+                            graphics.DrawRectangle(pen2, exDrawStartX, exDrawStartY, exWidth, exHeight);
                         }
                         graphics.Dispose();
                     }
