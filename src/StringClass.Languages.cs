@@ -16,7 +16,7 @@ namespace TP_L{
             // field leaves the text from the language set before it. An inLangNumber outside 0 to
             // 8 matches no case and changes nothing.
             switch (inLangNumber) {
-                case 0: {
+                case (int)Lang.Japanese: {
                         // If setFont throws, the catch retries it with the same font name and
                         // size; a second failure is not caught here and leaves this method before
                         // any text is assigned.
@@ -465,7 +465,7 @@ namespace TP_L{
                         break;
                     }
                 // English set; no font change from the Japanese case.
-                case 1://en
+                case (int)Lang.English://en
                     {
 
                         try {
@@ -893,7 +893,7 @@ namespace TP_L{
                     }
                 // Second English set; it differs from case 1 in a few texts such as AREADELTA,
                 // TIMEDELTA and the Pixel EQ messages.
-                case 2:
+                case (int)Lang.USA:
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -1313,7 +1313,7 @@ namespace TP_L{
                         break;
                     }
                 // German set.
-                case 3://de
+                case (int)Lang.German://de
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -1734,7 +1734,7 @@ namespace TP_L{
                         break;
                     }
                 // Italian set.
-                case 4://it
+                case (int)Lang.Italia://it
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -2154,7 +2154,7 @@ namespace TP_L{
                     }
                 // Case 7 uses Italian texts for most items, with many Japanese texts and some
                 // French ones.
-                case 7:
+                case (int)Lang.France:
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -2572,7 +2572,7 @@ namespace TP_L{
                         break;
                     }
                 // Case 8 matches case 7 except a few Spanish texts in place of French.
-                case 8:
+                case (int)Lang.Spain:
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -2988,7 +2988,7 @@ namespace TP_L{
                         break;
                     }
                 // Korean set.
-                case 5://ko
+                case (int)Lang.ROK://ko
                     {
                         try {
                             langStr = "MS UI Gothic";
@@ -3406,7 +3406,7 @@ namespace TP_L{
                         break;
                     }
                 // Simplified Chinese set; the only case that asks for a different font.
-                case 6://zh-CN
+                case (int)Lang.China://zh-CN
                     {
                         try {
                             // SimSun is tried first; if setFont throws, the catch falls back to
@@ -3836,12 +3836,12 @@ namespace TP_L{
             // Unit labels run after the language texts because they are chosen by both the
             // language and selectedTemperatureScale.
             switch (inLangNumber) {
-                case 0:{
+                case (int)Lang.Japanese:{
                         // selectedTemperatureScale 0 gives Celsius, 1 gives Fahrenheit; any other
                         // value, such as a Kelvin choice, matches no case and leaves RANGEUNIT and
                         // the value labels unchanged.
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     // RANGEUNIT holds only the unit sign; VALUE1LABEL and
                                     // VALUE2LABEL add it in brackets to a localized word, so "値"
                                     // with Celsius gives "値[˚C]".
@@ -3850,7 +3850,7 @@ namespace TP_L{
                                     VALUE2LABEL = "値[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "値[˚F]";
                                     VALUE2LABEL = "値[˚F]";
@@ -3859,15 +3859,15 @@ namespace TP_L{
                         }
                         break;
                     }
-                case 1:{
+                case (int)Lang.English:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "Value[˚C]";
                                     VALUE2LABEL = "Value[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "Value[˚F]";
                                     VALUE2LABEL = "Value[˚F]";
@@ -3876,15 +3876,15 @@ namespace TP_L{
                         }
                         break;
                     }
-                case 2:{
+                case (int)Lang.USA:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "Value[˚C]";
                                     VALUE2LABEL = "Value[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "Value[˚F]";
                                     VALUE2LABEL = "Value[˚F]";
@@ -3893,15 +3893,15 @@ namespace TP_L{
                         }
                         break;
                     }
-                case 3:{
+                case (int)Lang.German:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "Wert[˚C]";
                                     VALUE2LABEL = "Wert[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "Wert[˚F]";
                                     VALUE2LABEL = "Wert[˚F]";
@@ -3910,15 +3910,15 @@ namespace TP_L{
                         }
                         break;
                     }
-                case 4:{
+                case (int)Lang.Italia:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "Temp.[˚C]";
                                     VALUE2LABEL = "Temp.[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "Temp.[˚F]";
                                     VALUE2LABEL = "Temp.[˚F]";
@@ -3928,15 +3928,15 @@ namespace TP_L{
                         break;
                     }
                 // Cases 7 and 8 put "****" in place of a localized word before the unit.
-                case 7:{
+                case (int)Lang.France:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "****[˚C]";
                                     VALUE2LABEL = "****[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "****[˚F]";
                                     VALUE2LABEL = "****[˚F]";
@@ -3946,15 +3946,15 @@ namespace TP_L{
                         break;
                     }
 
-                case 8:{
+                case (int)Lang.Spain:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "****[˚C]";
                                     VALUE2LABEL = "****[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "****[˚F]";
                                     VALUE2LABEL = "****[˚F]";
@@ -3967,15 +3967,15 @@ namespace TP_L{
 
                 // The language cases appear here in the order 7, 8, 5, 6; a switch matches by
                 // value, so the order does not matter.
-                case 5:{
+                case (int)Lang.ROK:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "온도[˚C]";
                                     VALUE2LABEL = "온도[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "온도[˚F]";
                                     VALUE2LABEL = "온도[˚F]";
@@ -3985,15 +3985,15 @@ namespace TP_L{
                         break;
                     }
 
-                case 6:{
+                case (int)Lang.China:{
                         switch (selectedTemperatureScale) {
-                            case 0: {
+                            case (int)TempScale.Celsius: {
                                     RANGEUNIT = "˚C";
                                     VALUE1LABEL = "温度[˚C]";
                                     VALUE2LABEL = "温度[˚C]";
                                     break;
                                 }
-                            case 1: {
+                            case (int)TempScale.Fahrenheit: {
                                     RANGEUNIT = "˚F";
                                     VALUE1LABEL = "温度[˚F]";
                                     VALUE2LABEL = "温度[˚F]";
