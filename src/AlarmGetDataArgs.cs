@@ -310,7 +310,7 @@ namespace TP_L
             this.Alarm1Condition = inAlarm1Condition;
             this.Alarm2Condition = inAlarm2Condition;
             this.X10Flag = inX10Flag;
-            // CommandClass.RECT is stored as passed; if it is a struct, each getter hands out a
+            // CommandClass.RECT is a struct, stored as passed: each getter hands out a
             // copy, so changing a field on the returned value does not alter the stored area;
             // assign a whole RECT back through the setter instead.
             this.AlarmArea1_A = inAlarmArea1_A;

@@ -160,8 +160,7 @@ namespace TP_L
 
         public static void setData(int inX, int inY, byte inR, byte inG, byte inB, byte inA, int width, int height)
         {
-            int tempOffset = 0;
-            tempOffset = width * 4;
+            int tempOffset = width * 4;
             // Pixels are stored as B, G, R, A to match the 32bpp ARGB memory order. For width 10,
             // pixel (2,1) starts at 2*4 + 40*1 = 48.
             inData[(inX * 4) + (tempOffset * inY)] = inB;
@@ -202,7 +201,6 @@ namespace TP_L
 
             Graphics g = Graphics.FromImage(retBmp);
             sBrush = new SolidBrush(inColor);
-            sFont = null;
             sFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
 
             tPen = new Pen(inColor, inPenSize);
