@@ -2515,9 +2515,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2550,9 +2550,9 @@ namespace TP_L
 			sendBytes[21] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2591,9 +2591,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2632,9 +2632,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2673,9 +2673,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2714,9 +2714,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2755,9 +2755,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2804,9 +2804,9 @@ namespace TP_L
 			sendBytes[21] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2871,9 +2871,9 @@ namespace TP_L
 			sendBytes[25] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -2978,9 +2978,9 @@ namespace TP_L
 			sendBytes[65] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3028,9 +3028,9 @@ namespace TP_L
 			sendBytes[4 + dataLength + 1] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			if (defectNo == 0)
 			{
@@ -3072,9 +3072,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3113,9 +3113,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3163,9 +3163,9 @@ namespace TP_L
 			sendBytes[4 + dataLength + 1] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			if (controlNumber == 0)
 			{
@@ -3207,9 +3207,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			if (controlNumber == 0)
 			{
@@ -3251,9 +3251,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3301,9 +3301,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3344,9 +3344,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3396,9 +3396,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3437,9 +3437,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3482,9 +3482,9 @@ namespace TP_L
 			sendBytes[sendBytes.Length - 1] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			randomData = new byte[sendBytes.Length];
 			sendBytes.CopyTo(randomData, 0);
@@ -3525,9 +3525,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3566,9 +3566,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3607,9 +3607,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3651,9 +3651,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3708,9 +3708,9 @@ namespace TP_L
 			}
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3756,9 +3756,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3797,9 +3797,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3838,9 +3838,9 @@ namespace TP_L
 			frameDataRequestSendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = frameDataRequestSendBytes;
-				byte[] array2 = (frameDataRequestSendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = frameDataRequestSendBytes;
+				frameDataRequestSendBytes = new byte[200];
+				packet.CopyTo(frameDataRequestSendBytes, 0);
 			}
 		}
 
@@ -3879,9 +3879,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3922,9 +3922,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -3970,9 +3970,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -4018,9 +4018,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -4061,9 +4061,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -4102,9 +4102,9 @@ namespace TP_L
 			sendBytes[21] = 0;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -4661,9 +4661,9 @@ namespace TP_L
 			sendBytes[15] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = sendBytes;
-				byte[] array2 = (sendBytes = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = sendBytes;
+				sendBytes = new byte[200];
+				packet.CopyTo(sendBytes, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(sendBytes.Clone());
@@ -4696,9 +4696,9 @@ namespace TP_L
 			WDTResetCancelCommandByteData[15] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = WDTResetCancelCommandByteData;
-				byte[] array2 = (WDTResetCancelCommandByteData = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = WDTResetCancelCommandByteData;
+				WDTResetCancelCommandByteData = new byte[200];
+				packet.CopyTo(WDTResetCancelCommandByteData, 0);
 			}
 		}
 
@@ -4939,9 +4939,9 @@ namespace TP_L
 			screeningParameterSetCommandByteData[31] = (byte)checksum;
 			if (serialFlag)
 			{
-				byte[] array = screeningParameterSetCommandByteData;
-				byte[] array2 = (screeningParameterSetCommandByteData = new byte[200]);
-				array.CopyTo(array2, 0);
+				byte[] packet = screeningParameterSetCommandByteData;
+				screeningParameterSetCommandByteData = new byte[200];
+				packet.CopyTo(screeningParameterSetCommandByteData, 0);
 			}
 			byteDataArrayList.Clear();
 			byteDataArrayList.Add(screeningParameterSetCommandByteData.Clone());
